@@ -1,4 +1,3 @@
-using PWDExceptions;
 
 namespace BelveVik.WirelessDesigner {
   /// <summary>

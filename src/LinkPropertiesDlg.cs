@@ -29,7 +29,7 @@ namespace BelveVik.WirelessDesigner
         m_partsFileRateIndex = -1,
         m_prevRateIndex = -1;
         private double[] m_dataRateVal = null;
-        private SignalLevels m_signalStrength = null;
+        private SignalLevels m_signalStrength;
         private double m_rssiVal;
         private PhysicalValue m_distanceVal = new PhysicalValue();
 
@@ -1057,7 +1057,7 @@ namespace BelveVik.WirelessDesigner
             {
                 // The maximum is checked only when the first site's radio family is "RLX_FH". The
                 // limit used is the one for the unit group of the entered value.
-                if (m_distanceVal.UnitGroup == PhysicalValue.UnitType.English &&
+                if (m_distanceVal.UnitGroup == PhysicalValue.UnitType.EnglishDistance &&
                     m_distanceVal > NetworkLink.MAX_ENGLISH)
                 {
                     MessageBox.Show(this, string.Format("{0} {1} {2}",

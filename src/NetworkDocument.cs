@@ -886,6 +886,14 @@ namespace BelveVik.WirelessDesigner
         }
         
         /// <summary>
+        /// Sets the network choices ("Question: Answer" strings) that Save and ExportChoices write.
+        /// </summary>
+        public string[] Choices
+        {
+            set { m_choices = value; }
+        }
+
+        /// <summary>
         /// Exports this document's selection(s) to stream in the specified type.
         /// </summary>
         /// <param name="stream">The stream to write data to.</param>
@@ -1674,6 +1682,13 @@ namespace BelveVik.WirelessDesigner
                 output.WriteAttributeString("outdoor", m_outdoor.ToString());
                 output.WriteAttributeString("scale", m_scaleToDoc.ToString());
                 output.WriteAttributeString("icon_size", IconSize);
+                // Network choices, each as the text of one element, as Load reads them.
+                output.WriteStartElement("NetworkChoices");
+                foreach (string choice in m_choices)
+                {
+                    output.WriteElementString("NetworkChoice", choice);
+                }
+                output.WriteEndElement();
                 // Default Components
                 output.WriteStartElement("DefaultComponents");
                 output.WriteStartElement("Radio");

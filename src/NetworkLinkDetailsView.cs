@@ -9,7 +9,7 @@ using System.Collections.Generic;
 
 using BelveVik.WirelessDesigner.Common;
 using CyteNix.Utilities;
-using CyteNix.Utilities.DataGridPrinter;
+using static CyteNix.Utilities.DataGridPrinter;
 
 #endregion
 

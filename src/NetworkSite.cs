@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
-using CyteNix.Utilities.Action;
+using static CyteNix.Utilities.Action;
 using System.Xml;
 using BelveVik.WirelessDesigner.Properties;
 using BelveVik.WirelessDesigner.Common;

@@ -54,7 +54,7 @@ namespace BelveVik.WirelessDesigner
 			double d = 0;
 			if(!double.TryParse(m_distance.Text, out d)) 
 			{
-				MessageBox.Show(this,BELVANEXStringTable.NewLnkDlg_NoDistMsg,BELVANEXStringTable.NewLnkDlg_NoDistCap);
+				MessageBox.Show(this,PWDStringTable.NewLnkDlg_NoDistMsg,PWDStringTable.NewLnkDlg_NoDistCap);
 				good = false;
 			}
 			// A failed parse leaves d at 0, so the positive check below rejects it as well.
@@ -62,21 +62,21 @@ namespace BelveVik.WirelessDesigner
 
 		    if (d <= 0)
 		    {
-				MessageBox.Show(this,BELVANEXStringTable.NewLnkDlg_NegDistMsg,BELVANEXStringTable.Invalid_Dist_Cap,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				MessageBox.Show(this,PWDStringTable.NewLnkDlg_NegDistMsg,PWDStringTable.Invalid_Dist_Cap,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 good = false;
             }
             else if (m_radioFamily == "RLX_FH")
 			{
                 // The limit is picked by unit group. A unit in any other group passes without an
                 // upper check.
-                if (m_value.UnitGroup == PhysicalValue.UnitType.DistanceEnglish && m_value > NetworkLink.MAX_ENGLISH)
+                if (m_value.UnitGroup == PhysicalValue.UnitType.EnglishDistance && m_value > NetworkLink.MAX_ENGLISH)
 			{
-                    MessageBox.Show(this, BELVANEXStringTable.NewLnkDlg_MxDistMsg + " " + NetworkLink.MAX_ENGLISH.Value + " " + PhysicalValue.GetUnitName(NetworkLink.MAX_ENGLISH.UnitDetails), "Distance Too Large", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(this, PWDStringTable.NewLnkDlg_MxDistMsg + " " + NetworkLink.MAX_ENGLISH.Value + " " + PhysicalValue.GetUnitName(NetworkLink.MAX_ENGLISH.UnitDetails), "Distance Too Large", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				    good = false;
 			    }
                 else if (m_value.UnitGroup == PhysicalValue.UnitType.MetricDistance && m_value > NetworkLink.MAX_METRIC)
                 {
-                    MessageBox.Show(this, BELVANEXStringTable.NewLnkDlg_MxDistMsg + " " + NetworkLink.MAX_METRIC.Value + " " + PhysicalValue.GetUnitName(NetworkLink.MAX_METRIC.UnitDetails), "Distance Too Large", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(this, PWDStringTable.NewLnkDlg_MxDistMsg + " " + NetworkLink.MAX_METRIC.Value + " " + PhysicalValue.GetUnitName(NetworkLink.MAX_METRIC.UnitDetails), "Distance Too Large", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     good = false;
                 }
             }

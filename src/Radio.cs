@@ -34,7 +34,7 @@ namespace BelveVik.WirelessDesigner
 		/// </summary>
 		public override void GetExportDetails(List<string[]> lines,int band,int power) 
 		{
-			lines.Add(new string[] {"",BELVANEXStringTable.SiteLayoutVw_Radio,PartNumber,Description,Image});
+			lines.Add(new string[] {"",PWDStringTable.SiteLayoutVw_Radio,PartNumber,Description,Image});
 		}
 
 		private string m_country;

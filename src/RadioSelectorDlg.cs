@@ -293,7 +293,7 @@ namespace BelveVik.WirelessDesigner
           a.Perform();
           m_selectionAction.AddAction(a);
 
-          ActiveComponent.Connection conn = m_parent.GetOutputConnection(0);
+          Connection conn = m_parent.GetOutputConnection(0);
           // The old value is read before Perform so undo can restore it.
           SetIntAction b = new SetIntAction(m_bandChoice.SelectedIndex, m_parent.CurrentBandSetting, new SetIntAction.SetIntSetting(m_parent.SetCurrentBandSetting));
           b.Perform();

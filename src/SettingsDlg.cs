@@ -20,6 +20,10 @@ namespace BelveVik.WirelessDesigner
         private Radio m_radio;
         private int m_powLev;
         private LightningProtector m_lightning;
+        /// <summary>
+        /// Whether new sites get the default lightning protector; chosen with LPSelectorDlg.
+        /// </summary>
+        private bool m_lpEnabled;
         private Antenna m_cableAnt;
         private Antenna m_dirAnt;
         private PhysicalValue m_conversionDistance = new PhysicalValue(2.0, PhysicalValue.FEET);
@@ -152,6 +156,7 @@ namespace BelveVik.WirelessDesigner
 
                         m_lightning = m_docRef.DefaultLightningProtector;
                         m_defLP.Text = m_lightning.PartNumber;
+                        m_lpEnabled = m_docRef.LightningProtection;
 
                         m_cableAnt = m_docRef.DefaultCabledAntenna;
                         m_defCabAnt.Text = m_cableAnt.PartNumber;
@@ -368,6 +373,21 @@ namespace BelveVik.WirelessDesigner
         }
 
         /// <summary>
+        /// Handles the default lightning protector click: LPSelectorDlg turns the protector of
+        /// new sites on or off. A cancelled selection keeps the current choice.
+        /// </summary>
+        private void OnChangeLP(object sender, EventArgs e)
+        {
+            LPSelectorDlg dlg = new LPSelectorDlg();
+            dlg.LPEnabled = m_lpEnabled;
+
+            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                m_lpEnabled = dlg.LPEnabled;
+            }
+        }
+
+        /// <summary>
         /// Handles the update plot site fonts clicked.
         /// </summary>
         /// <param name="sender">The sender.</param>
@@ -467,6 +487,10 @@ namespace BelveVik.WirelessDesigner
                     m_defConLen.SelectAll();
                     return;
                 }
+
+                // Before the outdoor setting, which sets lightning protection to match when it changes.
+                SetBoolAction lpAction = new SetBoolAction(m_lpEnabled, m_docRef.LightningProtection, v => m_docRef.LightningProtection = v);
+                m_docRef.PerformAction(lpAction);
 
                 SetBoolAction act1 = new SetBoolAction(m_outdoor.Checked, m_docRef.OutdoorApplication, new SetBoolAction.SetBoolSetting(m_docRef.SetOutdoorApplication));
                 m_docRef.PerformAction(act1);
@@ -786,6 +810,7 @@ namespace BelveVik.WirelessDesigner
             resources.ApplyResources(this.m_defLP, "m_defLP");
             this.m_defLP.Name = "m_defLP";
             this.m_defLP.UseVisualStyleBackColor = true;
+            this.m_defLP.Click += new System.EventHandler(this.OnChangeLP);
             // 
             // m_defRadio
             // 

@@ -8,22 +8,6 @@ namespace BelveVik.WirelessDesigner
 {
   public partial class SitePropertiesDlg : System.Windows.Forms.Form
   {
-    private double[] m_distanceVals;
-    private PhysicalValue.Unit m_units;
-    private ActiveComponent m_siteRadio;
-    private Cable[] m_siteConCables;
-    private bool[] m_siteConCablesValid;
-    private Cable[] m_siteExtCables;
-    private bool[] m_siteExtCablesValid;
-    private PassiveComponent[] m_siteAntennas;
-    private PassiveComponent[] m_siteLPs;
-    private System.ComponentModel.IContainer components;
-    private System.Windows.Forms.CheckBox m_useAntennaPigTail;
-    private System.Windows.Forms.CheckBox m_useEnclosure;
-
-    public bool UseAntennaPigTail { get; set; }
-    public bool UseEnclosure { get; set; }
-
     /// <summary>
     /// For each input of the first antenna whose pigtail reaches the first distance value, joins it
     /// directly to its surge protector or radio with no cable. Cables made unneeded by that join

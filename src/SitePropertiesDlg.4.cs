@@ -1,10 +1,6 @@
 namespace BelveVik.WirelessDesigner {
 	using CyteNix.Utilities;
 	using BelveVik.WirelessDesigner.Common;
-	using BelveVik.WirelessDesigner.Common.Exceptions;
-	using BelveVik.WirelessDesigner.Common.Validation;
-	using BelveVik.WirelessDesigner.Common.Validation.Validators;
-	using BelveVik.WirelessDesigner.HardwareData;
 	using System;
 	using System.Collections.Generic;
 	using System.Drawing;

@@ -34,7 +34,7 @@ namespace BelveVik.WirelessDesigner
 
                     // A single cable and no stored conversion cable means the conversion cable is
                     // missing. After confirmation, or at once when warnings are disabled,
-                    // UPDATE_POINT_ONE asks the connection to add it.
+                    // Update(2) asks the connection to add it.
                     if (m_radioConns[index].NumCables == 1 && m_siteConCables[index] == null)
                     {
                         if (!Settings.Default.DisableWarnings
@@ -46,7 +46,7 @@ namespace BelveVik.WirelessDesigner
                         }
 
                         if (!m_radioConns[index].Update(
-                            Common.Connection.UpdateFlags.UPDATE_POINT_ONE))
+                            2))
                         {
                             MessageBox.Show(this, PWDStringTable.SitePropDlg_AddConCabFailMsg,
                                 PWDStringTable.SitePropDlg_AddCabFailCap, MessageBoxButtons.OK,
@@ -78,7 +78,7 @@ namespace BelveVik.WirelessDesigner
                         m_radioConns[index].Length = m_docRef.DefaultConversionLength;
                         m_radioConns[index].ResumeWithNoUpdate();
                         if (!m_radioConns[index].Update(
-                            Common.Connection.UpdateFlags.UPDATE_POINT_TWO))
+                            1))
                         {
                             MessageBox.Show(this, PWDStringTable.SitePropDlg_AddConCabFailMsg,
                                 PWDStringTable.SitePropDlg_AddCabFailCap, MessageBoxButtons.OK,
@@ -328,8 +328,8 @@ namespace BelveVik.WirelessDesigner
                 }
 
                 // The default length comes from the original distances, and an index past that
-                // array falls back to entry 0. Update then tries UPDATE_POINT_TWO first and falls
-                // back to UPDATE_POINT_ONE only if it fails. If both fail, the user is told and
+                // array falls back to entry 0. Update then tries one cable first and falls
+                // back to two only if it fails. If both fail, the user is told and
                 // nothing is stored.
                 if (index >= m_originalDistances.Length)
                 {
@@ -342,8 +342,8 @@ namespace BelveVik.WirelessDesigner
 
                 // Create a default connection between radio/antenna:
                 // CHG[1.4.0]: Enhance the cable update process.
-                if (!c.Update(Common.Connection.UpdateFlags.UPDATE_POINT_TWO)
-                    && !c.Update(Common.Connection.UpdateFlags.UPDATE_POINT_ONE))
+                if (!c.Update(1)
+                    && !c.Update(2))
                 {
                     MessageBox.Show(this, PWDStringTable.SitePropDlg_AddExtCabFailMsg,
                         PWDStringTable.SitePropDlg_AddCabFailCap, MessageBoxButtons.OK,
@@ -472,7 +472,7 @@ namespace BelveVik.WirelessDesigner
 
                 // Only diversity mode refreshes the page for index. Every other mode refreshes
                 // page 0.
-                if (m_siteMode.Equals(SiteMode.DIVERSITY_ANTENNAS))
+                if (m_siteMode.Equals(NetworkSite.SiteMode.DIVERSITY_ANTENNAS))
                 {
                     RefreshConnections(index);
                     RefreshDialog(index);
@@ -634,8 +634,8 @@ namespace BelveVik.WirelessDesigner
 
                 // Create a default connection between radio/antenna:
                 // CHG[1.4.0]: Enhance the cable update process.
-                if (!c.Update(Common.Connection.UpdateFlags.UPDATE_POINT_TWO)
-                    && !c.Update(Common.Connection.UpdateFlags.UPDATE_POINT_ONE))
+                if (!c.Update(1)
+                    && !c.Update(2))
                 {
                     MessageBox.Show(this, PWDStringTable.SitePropDlg_AddExtCabFailMsg,
                         PWDStringTable.SitePropDlg_AddCabFailCap,

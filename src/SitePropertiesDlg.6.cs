@@ -1,6 +1,4 @@
-using MetroSuite;
 using BelveVik.WirelessDesigner.Common;
-using BelveVik.WirelessDesigner.Resources;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

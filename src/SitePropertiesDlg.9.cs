@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BelveVik.WirelessDesigner.Common;
-using BelveVik.WirelessDesigner.Hardware;
 using System.Linq;
 
 namespace BelveVik.WirelessDesigner

@@ -288,7 +288,7 @@ namespace BelveVik.WirelessDesigner
                 Connection con = m_splitter.InputConnection;
                 // With warnings disabled, the check is skipped entirely. Otherwise Update is tried
                 // only when the connection is not already valid.
-                if ( !Settings.Default.DisableWarnings && !con.Valid && !con.Update() )
+                if ( !Settings.Default.DisableWarnings && !con.Valid && !con.Update(con.DesiredMaxCableCount) )
                 {
                     // Connection is invalid. Update fails
                     bool cant_resolve = false;

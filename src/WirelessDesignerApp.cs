@@ -450,6 +450,7 @@ namespace BelveVik.WirelessDesigner
                 // m_openDoc is already true when InitViews runs below, so InitViews selects the
                 // site tool for a new network.
                 m_doc.Name = newSiteWizard.Params.NetworkName;
+                m_doc.Choices = ucSummary.GetChoices(newSiteWizard.Params);
                 m_doc.Metric = m_isMetric;
                 m_doc.ShowDetailBox = m_showDetailBox;
                 //Set site appearence defaults.
@@ -973,6 +974,8 @@ namespace BelveVik.WirelessDesigner
 
                 //Offset to left of header and footer.
                 RectangleF bounds = e.PageSettings.PrintableArea;
+                // Mono reports no printable area; the whole page is then taken as printable.
+                if (bounds.IsEmpty) bounds = e.PageBounds;
                 // With the printable area at (0,0,800,1000), the offset and the inflate together
                 // give bounds (6,6,776,976), right 782 and bottom 982. Units are hundredths of an
                 // inch, the same as MarginBounds.
@@ -2186,6 +2189,12 @@ namespace BelveVik.WirelessDesigner
         /// <param name="e"></param>
         private void m_partsCollectionBgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
+            // A download leaves the new catalogue in the program folder as the Temp_ files.
+            e.Result = File.Exists(tempXmlPath) && File.Exists(tempXsdPath);
+            if ((bool)e.Result)
+            {
+                LoadMinVersion();
+            }
         }
 
         /// <summary>
@@ -2195,6 +2204,20 @@ namespace BelveVik.WirelessDesigner
         /// <param name="e"></param>
         private void m_partsCollectionBgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null || !(bool)e.Result)
+            {
+                return;
+            }
+
+            // A catalogue that needs a newer program than this one is not offered.
+            if (new Version(m_minVersion) > new Version(PWD_VERSION))
+            {
+                MessageBox.Show(this, PWDStringTable.WDApp_NewVerHere, PWDStringTable.WDAPP_NewVerCap, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else if (MessageBox.Show(this, PWDStringTable.WDApp_PartsOutDated, PWDStringTable.WDApp_PartsOutDatedCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                m_updatePartsSelected = true;
+            }
         }
         /// <summary>
         /// Replaces old PartsCollection XML and XSD files with newly downloaded files

@@ -28,6 +28,23 @@ namespace BelveVik.WirelessDesigner.Common
     }
 
     /// <summary>
+    /// The loss of a cable type at one frequency.
+    /// </summary>
+    public struct LossByFrequency
+    {
+        public double frequency;
+        public double lossPer100Feet;
+    }
+
+    /// <summary>
+    /// A named variable.
+    /// </summary>
+    public struct GlobalVar
+    {
+        public string name;
+    }
+
+    /// <summary>
     /// Bounds stay ordered so Low never exceeds High. The setters clamp rather than swap: for 2400
     /// to 2480, setting Low to 2500 leaves Low at 2480.
     /// </summary>
@@ -160,7 +177,7 @@ namespace BelveVik.WirelessDesigner.Common
         /// <summary>
         /// Same search, comparing elements directly without a transform.
         /// </summary>
-        static public int FindCutoff<T>(T[] values, int startIndex, int count, T cutoff, bool cutHigh,
+        static public int FindCutoff<T>(this T[] values, int startIndex, int count, T cutoff, bool cutHigh,
                                         IComparer<T> comparison)
         {
             // Build the search bounds
@@ -196,7 +213,7 @@ namespace BelveVik.WirelessDesigner.Common
             }
             return -1;
         }
-        static public int FindCutoff<T>(T[] values, T cutoff, bool cutHigh, IComparer<T> comparison)
+        static public int FindCutoff<T>(this T[] values, T cutoff, bool cutHigh, IComparer<T> comparison)
         { return FindCutoff<T>(values, 0, values.Length, cutoff, cutHigh, comparison); }
         static public int FindCutoff<T>(T[] values, T cutoff, bool cutHigh)
         { return FindCutoff<T>(values, cutoff, cutHigh, Comparer<T>.Default); }

@@ -19,7 +19,7 @@ namespace CyteNix.Utilities
         }
 
         //increases the size of the generic array, filling the empty cells with the given filler
-        public static Type[] Extend<Type>(Type[] array, int offset, Type filler)
+        public static Type[] Extend<Type>(this Type[] array, int offset, Type filler)
         {
             if (offset < 0) throw new System.InvalidOperationException("Offset must be a positive number!");
             Type[] newArray = new Type[array.Length + offset];
@@ -33,7 +33,7 @@ namespace CyteNix.Utilities
         }
 
         //shrinks the size of the generic array by removing the last elements
-        public static Type[] Shrink<Type>(Type[] array, int offset)
+        public static Type[] Shrink<Type>(this Type[] array, int offset)
         {
             if (offset < 0) throw new System.InvalidOperationException("Offset must be a positive number!");
             // An offset larger than the array is clamped, so length 3 with offset 5 returns an
