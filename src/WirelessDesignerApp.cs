@@ -839,6 +839,8 @@ namespace BelveVik.WirelessDesigner
             Properties.Settings.Default.PartsDefaultCell = m_applicationColors.partsDefaultCell;
             Properties.Settings.Default.PartsAlternateCell = m_applicationColors.partsAlternateCell;
             //Page setup
+            // Mono leaves the duplex mode unset (0), which the settings' XML writer refuses.
+            if (m_pageSetup.PageSettings.PrinterSettings.Duplex == 0) m_pageSetup.PageSettings.PrinterSettings.Duplex = Duplex.Default;
             Properties.Settings.Default.PageSetup = m_pageSetup.PageSettings;
             Properties.Settings.Default.PrintBackground = m_printBackground;
             Properties.Settings.Default.PrintScale = m_scale;

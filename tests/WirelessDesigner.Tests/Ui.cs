@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelveVik.WirelessDesigner;
+using Microsoft.Win32;
+
+/// <summary>
+/// Drives the program's windows from a test as a user would: answers the modal dialogs and
+/// message boxes the program opens, clicks its menu items and reaches its private parts.
+/// </summary>
+static class Ui
+{
+    const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+    /// <summary>Scratch folder of this test run (registry, user settings, files).</summary>
+    public static readonly string Scratch = Path.Combine(Path.GetTempPath(), "wd-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+
+    /// <summary>"caption|text" of every message box answered so far.</summary>
+    public static readonly List<string> Messages = new List<string>();
+
+    /// <summary>How message boxes are answered when no handler waits for one.</summary>
+    public static DialogResult MessageAnswer = DialogResult.No;
+
+    static readonly Queue<KeyValuePair<Type, Action<Form>>> s_handlers = new Queue<KeyValuePair<Type, Action<Form>>>();
+    static readonly HashSet<Form> s_handled = new HashSet<Form>();
+    static Timer s_timer;
+
+    static Ui()
+    {
+        // The registry and the user settings of the tests stay in the scratch folder; the
+        // part-update question of the first start is answered beforehand (updates off).
+        Directory.CreateDirectory(Scratch);
+        Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Scratch, "registry"));
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Scratch, "data"));
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Scratch, "config"));
+        SetPartUpdates(false);
+    }
+
+    /// <summary>Stores the part-update switch as the program's first start does.</summary>
+    public static void SetPartUpdates(bool enabled)
+    {
+        using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Belvevik\PWD"))
+            key.SetValue("PartUpdatesEnabled", enabled);
+    }
+
+    /// <summary>
+    /// Runs <paramref name="act"/> on the next form of type T once it shows (from inside the modal
+    /// loop that shows it). The action answers the form, e.g. by clicking its OK button.
+    /// </summary>
+    public static void Next<T>(Action<T> act) where T : Form
+    {
+        s_handlers.Enqueue(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
+        StartTimer();
+    }
+
+    static void StartTimer()
+    {
+        if (s_timer != null) return;
+        s_timer = new Timer { Interval = 30 };
+        s_timer.Tick += (s, e) => Poll();
+        s_timer.Start();
+    }
+
+    static void Poll()
+    {
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+        {
+            if (!f.Visible || s_handled.Contains(f)) continue;
+            if (s_handlers.Count > 0 && s_handlers.Peek().Key.IsInstanceOfType(f))
+            {
+                s_handled.Add(f);
+                s_handlers.Dequeue().Value(f);
+                return;
+            }
+            if (f.GetType().Name == "MessageBoxForm")
+            {
+                s_handled.Add(f);
+                Messages.Add(f.Text + "|" + Get<string>(f, "msgbox_text"));
+                f.DialogResult = MessageAnswer;
+                return;
+            }
+        }
+    }
+
+    /// <summary>Lets the program handle its pending window messages.</summary>
+    public static void Pump()
+    {
+        for (int i = 0; i < 5; i++) Application.DoEvents();
+    }
+
+    /// <summary>Creates and shows the main window as Program.Main does; the start dialog is closed.</summary>
+    public static WirelessDesignerApp StartApp(params string[] args)
+    {
+        WirelessDesignerApp app = new WirelessDesignerApp(args);
+        Next<StartDialog>(d => d.DialogResult = DialogResult.Cancel);
+        app.Show();
+        Pump();
+        return app;
+    }
+
+    /// <summary>Closes the main window, answering its questions with No.</summary>
+    public static void Quit(Form app)
+    {
+        MessageAnswer = DialogResult.No;
+        app.Close();
+        app.Dispose();
+        s_handlers.Clear();
+    }
+
+    /// <summary>Clicks a menu item, toolbar button or button held in a private field.</summary>
+    public static void Click(object owner, string field)
+    {
+        object item = Get<object>(owner, field);
+        if (item is ToolStripItem tsi) tsi.PerformClick();
+        else ((Button)item).PerformClick();
+        Pump();
+    }
+
+    public static T Get<T>(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, Members);
+            if (f != null) return (T)f.GetValue(o);
+            PropertyInfo p = t.GetProperty(name, Members);
+            if (p != null) return (T)p.GetValue(o);
+        }
+        throw new MissingMemberException(o.GetType().Name, name);
+    }
+
+    public static object Call(object o, string method, params object[] args)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            MethodInfo m = t.GetMethods(Members).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
+            if (m != null)
+            {
+                try { return m.Invoke(m.IsStatic ? null : o, args); }
+                catch (TargetInvocationException e) { throw e.InnerException; }
+            }
+        }
+        throw new MissingMethodException(o.GetType().Name, method);
+    }
+}
