@@ -69,6 +69,8 @@ namespace BelveVik.WirelessDesigner
                 settings.ProhibitDtd = true;
                 settings.ValidationType = ValidationType.Schema;
                 settings.Schemas = schemaSet;
+                // Closing the reader closes the catalogue file too.
+                settings.CloseInput = true;
                 // With a handler attached, schema validation errors are passed to the callback
                 // instead of thrown. A document that fails validation is still loaded, and the
                 // per-record parsing below must cope with missing or malformed fields.

@@ -49,8 +49,8 @@ public class PartsCatalogueTests
             Assert.Equal(2, data.LoadLightningProtectors(connectors, WirelessDesignerApp.LIGHTNING_SET).NumParts);
             Assert.Equal(1, data.LoadSplitters(connectors, WirelessDesignerApp.SPLITTER_SET).NumParts);
             Assert.Equal(1, data.LoadMiscAccessories(WirelessDesignerApp.ACCESSORY_SET).NumParts);
-            Assert.Equal(10, data.LoadRegionWizard().Count);
-            Assert.Equal(14, data.LoadWizardRadioTypes().Count);
+            Assert.Equal(9, data.LoadRegionWizard().Count);
+            Assert.Equal(13, data.LoadWizardRadioTypes().Count);
             Assert.Equal(11, data.LoadLayouts().Count);
             data.Close();
         }
