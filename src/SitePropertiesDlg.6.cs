@@ -101,7 +101,7 @@ namespace BelveVik.WirelessDesigner
         /// <param name="index"></param>
         private void SaveConnectionParts(int index)
         {
-            if (SiteRadio.Family == "RLX2-IHNF")
+            if (SiteRadio.Family.Contains("IHN"))
             {
                 SaveIHNConnectionParts();
                 return;

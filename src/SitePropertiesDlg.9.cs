@@ -987,7 +987,7 @@ namespace BelveVik.WirelessDesigner
 
                 for (int k = 0; k < m_radioConns.Length; ++k)
                 {
-
+                    RefreshDistanceToAntenna(k);
                     RefreshDialog(k);
                 }
             }

@@ -19,41 +19,35 @@ public class PartsCatalogueTests
         return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
     }
 
-    /// <summary>
-    /// XMLDataCollection leaves the document stream open, so every test opens its own shared stream.
-    /// </summary>
     private static Stream Open(string name)
     {
-        return new FileStream(Shipped(name), FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+        return File.OpenRead(Shipped(name));
     }
 
     [Fact]
     public void ShippedCatalogueLoadsEveryRecordKind()
     {
-        using (Stream xml = Open("PartsCollection.xml"))
+        XMLDataCollection data = new XMLDataCollection(Shipped("PartsCollection.xml"), Shipped("PartsCollection.xsd"));
+        Dictionary<int, Connector> connectors = data.LoadConnectors();
+        Subset radios = data.LoadRadios(connectors, WirelessDesignerApp.RADIO_SET);
+        int bands = 0;
+        foreach (Part radio in radios.GetParts())
         {
-            XMLDataCollection data = new XMLDataCollection(xml, Open("PartsCollection.xsd"));
-            Dictionary<int, Connector> connectors = data.LoadConnectors();
-            Subset radios = data.LoadRadios(connectors, WirelessDesignerApp.RADIO_SET);
-            int bands = 0;
-            foreach (Part radio in radios.GetParts())
-            {
-                bands += ((Radio)radio).NumBands();
-            }
-
-            Assert.Equal(6, connectors.Count);
-            Assert.Equal(7, data.LoadAntennas(connectors, WirelessDesignerApp.ANTENNA_SET).NumParts);
-            Assert.Equal(9, radios.NumParts);
-            Assert.Equal(23, bands);
-            Assert.Equal(12, data.LoadCables(connectors, WirelessDesignerApp.CABLE_SET).NumParts);
-            Assert.Equal(2, data.LoadLightningProtectors(connectors, WirelessDesignerApp.LIGHTNING_SET).NumParts);
-            Assert.Equal(1, data.LoadSplitters(connectors, WirelessDesignerApp.SPLITTER_SET).NumParts);
-            Assert.Equal(1, data.LoadMiscAccessories(WirelessDesignerApp.ACCESSORY_SET).NumParts);
-            Assert.Equal(9, data.LoadRegionWizard().Count);
-            Assert.Equal(13, data.LoadWizardRadioTypes().Count);
-            Assert.Equal(11, data.LoadLayouts().Count);
-            data.Close();
+            bands += ((Radio)radio).NumBands();
         }
+
+        Assert.Equal(6, connectors.Count);
+        Assert.Equal(7, data.LoadAntennas(connectors, WirelessDesignerApp.ANTENNA_SET).NumParts);
+        Assert.Equal(9, radios.NumParts);
+        Assert.Equal(23, bands);
+        Assert.Equal(12, data.LoadCables(connectors, WirelessDesignerApp.CABLE_SET).NumParts);
+        Assert.Equal(2, data.LoadLightningProtectors(connectors, WirelessDesignerApp.LIGHTNING_SET).NumParts);
+        Assert.Equal(1, data.LoadSplitters(connectors, WirelessDesignerApp.SPLITTER_SET).NumParts);
+        Assert.Equal(1, data.LoadMiscAccessories(WirelessDesignerApp.ACCESSORY_SET).NumParts);
+        Assert.Equal(9, data.LoadRegionWizard().Count);
+        Assert.Equal(13, data.LoadWizardRadioTypes().Count);
+        Assert.Equal(11, data.LoadLayouts().Count);
+        data.Close();
     }
 
     [Fact]
@@ -68,7 +62,7 @@ public class PartsCatalogueTests
         }
         settings.ValidationEventHandler += (sender, e) => problems.Add(e.Message);
 
-        using (XmlReader reader = XmlReader.Create(Open("PartsCollection.xml"), settings))
+        using (XmlReader reader = XmlReader.Create(Shipped("PartsCollection.xml"), settings))
         {
             while (reader.Read())
             {

@@ -39,6 +39,12 @@ static class Ui
         SetPartUpdates(false);
     }
 
+    /// <summary>Runs the static constructor before any test creates a window.</summary>
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void Setup()
+    {
+    }
+
     /// <summary>Stores the part-update switch as the program's first start does.</summary>
     public static void SetPartUpdates(bool enabled)
     {

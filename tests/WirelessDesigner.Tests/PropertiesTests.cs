@@ -1,0 +1,366 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using BelveVik.WirelessDesigner;
+using Xunit;
+
+/// <summary>
+/// Jobs 15, 16 and 28: the site and link property dialogs, the part selectors they open, and the
+/// default parts of Settings, driven through the program's own windows.
+/// </summary>
+public class PropertiesTests
+{
+    /// <summary>
+    /// Makes a network through the start dialog and the wizard with its first site "A" of the
+    /// given radio type, as StartTests does.
+    /// </summary>
+    internal static WirelessDesignerApp NewNetwork(string radioType)
+    {
+        WirelessDesignerApp app = new WirelessDesignerApp(new string[0]);
+        On<StartDialog>(d => ((Button)d.Controls.Find("btNew", true)[0]).PerformClick());
+        On<NewSiteWizard>(w =>
+        {
+            w.ShowNextScreen();
+            TreeView tree = Ui.Get<ucAllRadios>(w, "m_ucAllRadios").treeView1;
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == radioType);
+            w.ShowNextScreen();
+            Ui.Get<ucCountry>(w, "m_ucCountry").listView1.Items[0].Selected = true;
+            w.ShowNextScreen();
+            Ui.Click(w, "m_finishButton");
+        });
+        On<NewSiteDlg>(d => NameSite(d, "A"));
+        app.Show();
+        Ui.Pump();
+        return app;
+    }
+
+    static readonly List<Form> s_forms = new List<Form>();
+
+    /// <summary>
+    /// Ui.Next that also keeps the dialog, so Quit disposes it: under Mono, dialogs left to the
+    /// finalizer fail at the end of the run and the runner prints no summary.
+    /// </summary>
+    internal static void On<T>(System.Action<T> act) where T : Form
+    {
+        Ui.Next<T>(f =>
+        {
+            s_forms.Add(f);
+            act(f);
+        });
+    }
+
+    /// <summary>Disposes the dialogs the test answered and closes the main window.</summary>
+    internal static void Quit(WirelessDesignerApp app)
+    {
+        foreach (Form f in s_forms)
+            f.Dispose();
+        s_forms.Clear();
+        Ui.Quit(app);
+    }
+
+    static void NameSite(NewSiteDlg d, string name)
+    {
+        Ui.Get<TextBox>(d, "m_name").Text = name;
+        Ui.Get<TextBox>(d, "m_distance").Text = "10";
+        Ui.Click(d, "m_OK");
+    }
+
+    static NetworkDocument Doc(WirelessDesignerApp app) => Ui.Get<NetworkDocument>(app, "m_doc");
+
+    static NetworkDiagramView View(WirelessDesignerApp app) => Ui.Get<NetworkDiagramView>(app, "m_diagramView");
+
+    static NetworkSite Site(WirelessDesignerApp app, string name) =>
+        Doc(app).GetItems().OfType<NetworkSite>().First(s => s.Name == name);
+
+    /// <summary>Double-clicks an item of the diagram, which opens its properties.</summary>
+    static void DoubleClick(WirelessDesignerApp app, NetworkItem item)
+    {
+        NetworkDiagramView view = View(app);
+        Rectangle a = item.Area;
+        Size s = view.ScrollOffset;
+        try
+        {
+            typeof(NetworkDiagramView).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 2, a.X + a.Width / 2 - s.Width, a.Y + a.Height / 2 - s.Height, 0) });
+        }
+        catch (System.Reflection.TargetInvocationException e)
+        {
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+        }
+        Ui.Pump();
+    }
+
+    /// <summary>
+    /// Runs a step on a shown dialog from its own message loop, so message boxes and dialogs the
+    /// step opens are answered too (a Ui.Next action runs inside Ui's timer tick).
+    /// </summary>
+    static void Later(Form f, System.Action step) => f.BeginInvoke((System.Action)(() =>
+    {
+        try { step(); }
+        catch (System.Exception e)
+        {
+            // The site dialogs save on any close; a failed step closes without that.
+            s_error = e;
+            f.GetType().GetField("m_saved", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(f, true);
+            f.Dispose();
+        }
+    }));
+
+    static System.Exception s_error;
+
+    /// <summary>Adds site "B" beside "A" with the site tool and links A to B over one mile.</summary>
+    static NetworkLink AddLinkedSite(WirelessDesignerApp app)
+    {
+        On<NewSiteDlg>(d => NameSite(d, "B"));
+        NetworkDiagramView view = View(app);
+        view.CreateSite(new Point(view.Width / 2 + 200, view.Height / 2));
+        On<NewLinkDlg>(d =>
+        {
+            Ui.Get<TextBox>(d, "m_distance").Text = "1";
+            Ui.Click(d, "m_OK");
+        });
+        Rectangle r = Rectangle.Empty;
+        return (NetworkLink)Ui.Call(Doc(app), "AddLink", Site(app, "A"), 1, Site(app, "B"), 0, r);
+    }
+
+    /// <summary>Opens the properties of a site from the diagram and runs the steps on its dialog.</summary>
+    internal static void EditSite(WirelessDesignerApp app, NetworkSite site, System.Action<Form> steps)
+    {
+        s_error = null;
+        System.Action<Form> act = d => Later(d, () => steps(d));
+        if (site.Radio.PartNumber.Contains("IH2N")) On<SitePropertiesIH2NDlg>(act);
+        else On<SitePropertiesDlg>(act);
+        DoubleClick(app, site);
+        Assert.Null(s_error);
+    }
+
+    /// <summary>Part numbers of the site's parts and cables, in chain order.</summary>
+    static string Chain(NetworkSite site)
+    {
+        List<BelveVik.WirelessDesigner.Component> parts;
+        List<Connection> connections;
+        site.GetCompAndCon(out parts, out connections);
+        return string.Join(" ", parts.Select(c => c.GetDetails().PartNumber)
+            .Concat(connections.Where(c => c.Cables != null).SelectMany(c => c.Cables.Select(k => k.PartNumber))));
+    }
+
+    /// <summary>Chooses a part in a selector dialog (type and part number) and clicks OK.</summary>
+    static void Choose(Form selector, string type, string partNumber)
+    {
+        Ui.Get<ComboBox>(selector, "m_types").SelectedItem = type;
+        ListBox list = Ui.Get<ListBox>(selector, "m_antennas");
+        list.SelectedIndex = list.Items.IndexOf(partNumber);
+        Ui.Click(selector, "m_OK");
+    }
+
+    /// <summary>
+    /// Job 15 (issue 7): the site dialog of each kind of radio opens from the diagram with the
+    /// radio, antenna and lightning protector of its chain on its buttons and the chain drawn;
+    /// Reset after a new name and distance shows the old distance again, and OK then leaves the
+    /// site as it was (the dialog has no Cancel).
+    /// </summary>
+    [Theory]
+    [InlineData("RLX-IHW")]
+    [InlineData("RLXIB-IHN")]
+    [InlineData("RLXIB-IHN-W")]
+    [InlineData("RLX2-IH2N")]
+    public void SiteDialogOfEachRadioShowsTheChainAndResets(string radioType)
+    {
+        WirelessDesignerApp app = NewNetwork(radioType);
+        try
+        {
+            NetworkSite site = Site(app, "A");
+            string chain = Chain(site);
+            List<string> buttons = null;
+            int pictures = 0;
+            string distance = null;
+            Ui.MessageAnswer = DialogResult.Yes;
+            EditSite(app, site, d =>
+            {
+                List<Control> all = new List<Control>();
+                for (int i = 0; i < all.Count || i == 0; i++)
+                    all.AddRange((i == 0 ? d : all[i - 1]).Controls.Cast<Control>());
+                buttons = all.OfType<Button>().Where(b => b.Visible).Select(b => b.Text).ToList();
+                pictures = all.OfType<PictureBox>().Count(b => b.Visible && b.Image != null);
+                Ui.Get<TextBox>(d, "m_name").Text = "Changed";
+                Ui.Get<TextBox>(d, "m_distance").Text = "25";
+                Ui.Call(d, "OnDistanceChanged1", d, new KeyPressEventArgs('5'));
+                Ui.Click(d, "m_applyDistance1");
+                Ui.Click(d, "m_reset");
+                distance = Ui.Get<TextBox>(d, "m_distance").Text;
+                Ui.Click(d, "m_OK");
+            });
+            Assert.Contains(site.Radio.PartNumber, buttons);
+            Assert.Contains(site.Antennas[0].Details.PartNumber, buttons);
+            Assert.Contains("LP-25001", buttons);
+            Assert.True(pictures >= 3, pictures + " pictures");
+            Assert.Equal("A", site.Name);
+            Assert.Equal("10", distance);
+            Assert.Equal(chain, Chain(site));
+        }
+        finally { Quit(app); }
+    }
+
+    /// <summary>
+    /// Issue 5: from the site properties the user changes the antenna (AntennaSelectorDlg) and the
+    /// conversion cable (CableSelectorDlg); the site's chain and the link's signal change.
+    /// </summary>
+    [Fact]
+    public void ChangingAntennaAndCableChangesTheChainAndTheLinkBudget()
+    {
+        WirelessDesignerApp app = NewNetwork("RLXIB-IHN");
+        try
+        {
+            NetworkLink link = AddLinkedSite(app);
+            double signal = link.SignalLevel;
+            EditSite(app, Site(app, "A"), d =>
+            {
+                On<AntennaSelectorDlg>(s => Choose(s, "MIMO_Omni", "A2505S-OM"));
+                Ui.Click(d, "m_antenna");
+                On<CableSelectorDlg>(s =>
+                {
+                    Ui.Get<ComboBox>(s, "m_lengths").SelectedItem = "10ft";
+                    Ui.Click(s, "m_OK");
+                });
+                Ui.Click(d, "m_conversionCable");
+                Ui.Click(d, "m_OK");
+            });
+            string chain = Chain(Site(app, "A"));
+            Assert.Contains("A2505S-OM", chain);
+            Assert.DoesNotContain("A5818NJ-PM", chain);
+            Assert.Contains("CV195-RSP-NF-10", chain);
+            Assert.NotEqual(signal, link.SignalLevel);
+        }
+        finally { Quit(app); }
+    }
+
+    /// <summary>
+    /// Job 28 (issue 5): Settings' default cabled and direct antennas (AntennaSelectorDlg) and
+    /// lightning protection (LPSelectorDlg) are used by the next new sites.
+    /// </summary>
+    [Fact]
+    public void SettingsDefaultPartsAreUsedByTheNextNewSite()
+    {
+        WirelessDesignerApp app = NewNetwork("RLXIB-IHN");
+        try
+        {
+            On<SettingsDlg>(d => Later(d, () =>
+            {
+                On<AntennaSelectorDlg>(s => Choose(s, "MIMO_Omni", "A2505S-OM"));
+                Ui.Click(d, "m_defCabAnt");
+                On<AntennaSelectorDlg>(s => Choose(s, "MIMO_Omni", "A2505S-OM"));
+                Ui.Click(d, "m_defDirAnt");
+                On<LPSelectorDlg>(s =>
+                {
+                    Ui.Get<CheckBox>(s, "m_enableLPs").Checked = false;
+                    Ui.Click(s, "m_OK");
+                });
+                Ui.Click(d, "m_defLP");
+                Ui.Click(d, "m_OK");
+            }));
+            Ui.Click(app, "m_settingsItem");
+            NetworkDiagramView view = View(app);
+            foreach (string distance in new[] { "10", "0" })
+            {
+                On<NewSiteDlg>(d =>
+                {
+                    Ui.Get<TextBox>(d, "m_name").Text = "S" + distance;
+                    Ui.Get<TextBox>(d, "m_distance").Text = distance;
+                    Ui.Click(d, "m_OK");
+                });
+                view.CreateSite(new Point(100, 100 + 10 * distance.Length));
+                string chain = Chain(Site(app, "S" + distance));
+                Assert.Contains("A2505S-OM", chain);
+                Assert.DoesNotContain("A5818NJ-PM", chain);
+                Assert.DoesNotContain("LP-", chain);
+            }
+        }
+        finally { Quit(app); }
+    }
+
+    /// <summary>
+    /// Job 16 (issue 5): the link dialog opens from the diagram with its signal bar at the link's
+    /// signal; a new distance, data rate and channel bonding are applied by OK.
+    /// </summary>
+    [Fact]
+    public void LinkDialogShowsTheSignalBarAndAppliesItsChanges()
+    {
+        WirelessDesignerApp app = NewNetwork("RLXIB-IHN");
+        try
+        {
+            NetworkLink link = AddLinkedSite(app);
+            double signal = link.SignalLevel;
+            QuantityBar bar = null;
+            bool shown = false;
+            int current = 0;
+            string rate = null;
+            On<LinkPropertiesDlg>(d =>
+            {
+                bar = Ui.Get<QuantityBar>(d, "m_signalLevel");
+                shown = bar.Visible;
+                current = bar.CurrentQuantity;
+                Ui.Get<TextBox>(d, "m_distance").Text = "2";
+                Ui.Call(Ui.Get<CheckBox>(d, "m_channelBonding"), "OnClick", System.EventArgs.Empty);
+                d.m_dataRate.SelectedIndex = d.m_dataRate.Items.Count - 1;
+                rate = d.m_dataRate.Text;
+                Ui.Click(d, "m_OK");
+            });
+            DoubleClick(app, link);
+            Assert.True(shown);
+            Assert.Equal((int)System.Math.Round(signal), current);
+            Assert.True(bar.LowestQuantity < bar.HighestQuantity);
+            Assert.Equal(2, link.Distance.Value);
+            Assert.True(link.ChannelBonding);
+            Assert.Equal(rate, link.DataRateText);
+        }
+        finally { Quit(app); }
+    }
+
+    /// <summary>
+    /// Issues 5 and 7: the mistakes the dialogs check for give their messages: a distance that
+    /// is not a number, OK with no antenna or no cable chosen, a link without a distance.
+    /// </summary>
+    [Fact]
+    public void DialogsRefuseMistakesWithTheirMessages()
+    {
+        WirelessDesignerApp app = NewNetwork("RLXIB-IHN");
+        try
+        {
+            NetworkLink link = AddLinkedSite(app);
+            Ui.Messages.Clear();
+            Ui.MessageAnswer = DialogResult.Cancel;
+            EditSite(app, Site(app, "A"), d =>
+            {
+                Ui.Get<TextBox>(d, "m_distance").Text = "abc";
+                Ui.Call(d, "OnDistanceChanged1", d, new KeyPressEventArgs('c'));
+                Ui.Click(d, "m_applyDistance1");
+                On<AntennaSelectorDlg>(s => Later(s, () =>
+                {
+                    Ui.Get<ListBox>(s, "m_antennas").SelectedIndex = -1;
+                    Ui.Click(s, "m_OK");
+                }));
+                Ui.Click(d, "m_antenna");
+                On<CableSelectorDlg>(s => Later(s, () =>
+                {
+                    Ui.Get<ComboBox>(s, "m_lengths").SelectedIndex = -1;
+                    Ui.Click(s, "m_OK");
+                }));
+                Ui.Click(d, "m_conversionCable");
+                Ui.Click(d, "m_OK");
+            });
+            On<LinkPropertiesDlg>(d => Later(d, () =>
+            {
+                Ui.Get<TextBox>(d, "m_distance").Text = "-5";
+                Ui.Click(d, "m_OK");
+                Ui.Click(d, "m_cancel");
+            }));
+            DoubleClick(app, link);
+            Assert.Equal(new[] { PWDStringTable.Invalid_Dist_Msg, PWDStringTable.AntSelDlg_NoSelMsg,
+                PWDStringTable.CabSelDlg_NoSelMsg, PWDStringTable.NewLnkDlg_NegDistMsg },
+                Ui.Messages.Select(m => m.Substring(m.IndexOf('|') + 1)));
+            Assert.Equal(1, link.Distance.Value);
+        }
+        finally { Quit(app); }
+    }
+}
