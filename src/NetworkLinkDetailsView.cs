@@ -557,7 +557,8 @@ namespace BelveVik.WirelessDesigner {
 
       int index = 0;
       foreach(DataGridViewColumn column in this.m_linkGrid.Columns) {
-        CellValue curVal = new CellValue(column.HeaderCell.FormattedValue, column.HeaderCell.FormattedValueType);
+        // HeaderText: Mono's header cells throw on FormattedValue (row index -1).
+        CellValue curVal = new CellValue(column.HeaderText, column.HeaderCell.FormattedValueType);
         headers[index] = curVal;
 
         index++;

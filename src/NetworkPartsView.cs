@@ -1676,7 +1676,8 @@ namespace BelveVik.WirelessDesigner
             foreach (DataGridViewColumn column in m_dataGrid.Columns)
             {
                 // Add the value
-                DataGridPrinter.CellValue value = new DataGridPrinter.CellValue(column.HeaderCell.FormattedValue, column.HeaderCell.FormattedValueType);
+                // HeaderText: Mono's header cells throw on FormattedValue (row index -1).
+                DataGridPrinter.CellValue value = new DataGridPrinter.CellValue(column.HeaderText, column.HeaderCell.FormattedValueType);
                 // Headers follow column order, the same order LoadData uses for the cells.
                 values[index] = value;
                 index++;

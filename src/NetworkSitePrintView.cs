@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Xml;
@@ -306,6 +307,8 @@ namespace BelveVik.WirelessDesigner
 			dataGridViewSiteGrid3.SelectionForeColor = System.Drawing.Color.Black;
 			dataGridViewSiteGrid3.SelectionBackColor = System.Drawing.Color.White;
 			dataGridViewSiteGrid3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+			// .NET fills an empty default ForeColor in with the grid's own; Mono draws it transparent.
+			dataGridViewSiteGrid3.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.m_siteStatsGrid.AllowUserToAddRows = false;
 			this.m_siteStatsGrid.AllowUserToDeleteRows = false;
 			this.m_siteStatsGrid.AllowUserToResizeColumns = false;
@@ -706,7 +709,8 @@ namespace BelveVik.WirelessDesigner
 				// rows with a picture. A row without a picture shares its number with the next
 				// pictured row.
 				rrow[0] = count.ToString();
-				this.m_siteGrid.Rows.Add(rrow);
+				// Only the grid's columns: Mono adds a cell for each further value and then fails on it.
+				this.m_siteGrid.Rows.Add(rrow.Take(m_siteGrid.ColumnCount).ToArray());
 
 				if (rrow[4] != "")
 				{
@@ -901,6 +905,8 @@ namespace BelveVik.WirelessDesigner
 			NetworkPartsView partsView = new NetworkPartsView(m_doc);
 			partsView.m_siteDetailsGrid.Width = 520;
 			partsView.m_siteDetailsGrid.AutoSize = true;
+			// Docked to fill while sized to its rows, Mono's grid and table resize each other without end.
+			partsView.m_siteDetailsGrid.Dock = DockStyle.None;
 			partsView.m_siteDetailsGrid.ScrollBars = ScrollBars.None;
 			partsView.m_siteDetailsGrid.MinimumSize = new System.Drawing.Size(300, 100);
 			partsView.m_siteDetailsGrid.MaximumSize = new System.Drawing.Size(600, 450);
@@ -981,6 +987,7 @@ namespace BelveVik.WirelessDesigner
 			NetworkPartsView partsView = new NetworkPartsView(m_doc);
 			partsView.m_siteDetailsGrid.Width = 500; //550 on PWD 3. Changed because IH2N was too squished. 
 			partsView.m_siteDetailsGrid.AutoSize = true;
+			partsView.m_siteDetailsGrid.Dock = DockStyle.None;
 			partsView.m_siteDetailsGrid.Margin = new Padding(5,5,5,5);
 			partsView.m_siteDetailsGrid.ScrollBars = ScrollBars.None;
 			partsView.m_siteDetailsGrid.MinimumSize = new System.Drawing.Size(500,100);
@@ -1181,6 +1188,9 @@ namespace BelveVik.WirelessDesigner
 				// Setting CurItem re-lays out the view for each site before it is captured. The
 				// view is left on the last site afterwards.
 				this.CurItem = i;
+				// Mono sizes an AutoSize grid to its rows only when it paints it.
+				m_siteGrid.Refresh();
+				m_siteStatsGrid.Refresh();
 
 				PrintImage detailsImage = new PrintImage();
 				detailsImage.FitOnPage = true;
@@ -1191,7 +1201,7 @@ namespace BelveVik.WirelessDesigner
 				Bitmap bmp = new Bitmap(m_tableLayoutPanel.Width + 5, m_tableLayoutPanel.Height + 5);
 				Rectangle rect = new Rectangle(m_tableLayoutPanel.Location.X, m_tableLayoutPanel.Location.Y, m_tableLayoutPanel.Width + 5, m_tableLayoutPanel.Height + 5);
 
-				this.m_tableLayoutPanel.DrawToBitmap(bmp, rect);
+				DrawWithChildren(this.m_tableLayoutPanel, bmp, rect);
 
 				// The bitmaps are not disposed here; they are handed to the returned images.
 				detailsImage.Contents = bmp;
@@ -1199,6 +1209,20 @@ namespace BelveVik.WirelessDesigner
 			}
 			myGraphics.Dispose();
 			return images.ToArray();
+		}
+
+		/// <summary>
+		/// Control.DrawToBitmap, then the same for each visible child at its place: Mono's
+		/// DrawToBitmap draws the control alone, without its children.
+		/// </summary>
+		private static void DrawWithChildren(Control control, Bitmap bmp, Rectangle rect)
+		{
+			control.DrawToBitmap(bmp, rect);
+			foreach (Control child in control.Controls)
+			{
+				if (child.Visible)
+					DrawWithChildren(child, bmp, new Rectangle(rect.X + child.Left, rect.Y + child.Top, child.Width, child.Height));
+			}
 		}
 
 		/// <summary>
@@ -1253,7 +1277,8 @@ namespace BelveVik.WirelessDesigner
 			int i = 0;
 			foreach(DataGridViewColumn column in m_siteGrid.Columns)
 			{
-				DataGridPrinter.CellValue header = new DataGridPrinter.CellValue(column.HeaderCell.FormattedValue, column.HeaderCell.FormattedValueType);
+				// HeaderText: Mono's header cells throw on FormattedValue (row index -1).
+				DataGridPrinter.CellValue header = new DataGridPrinter.CellValue(column.HeaderText, column.HeaderCell.FormattedValueType);
 				headers[i] = header;
 				++i;
 			}

@@ -869,11 +869,14 @@ namespace BelveVik.WirelessDesigner
         /// <summary>Displays print dialog.</summary>
         private void OnPrint(object sender, EventArgs e)
         {
+            PrintController controller = m_printDoc.PrintController;
             if (m_printDialog.ShowDialog(this) == DialogResult.OK)
             {
                 // Print runs the whole job, BeginPrint through EndPrint, before returning.
                 m_printDoc.Print();
             }
+            // Mono's print and preview dialogs leave their own controller on the document.
+            m_printDoc.PrintController = controller;
         }
 
 
@@ -1332,7 +1335,9 @@ namespace BelveVik.WirelessDesigner
         {
             // The preview dialog is bound to m_printDoc, so it runs the same BeginPrint, PrintPage
             // and EndPrint handlers as printing.
+            PrintController controller = m_printDoc.PrintController;
             m_printPreviewDialog.ShowDialog();
+            m_printDoc.PrintController = controller;
         }
 
 

@@ -32,24 +32,6 @@ public class FileJobTests
         return path;
     }
 
-    /// <summary>
-    /// Answers the next showing of a file dialog as a user does in Mono's dialog: types
-    /// <paramref name="path"/> as the file name and clicks Open / Save. Dispose the timer to disarm.
-    /// </summary>
-    static System.Windows.Forms.Timer Answer(FileDialog dialog, string path)
-    {
-        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 30 };
-        timer.Tick += (s, e) =>
-        {
-            if (!Ui.Get<Form>(dialog, "form").Visible) return;
-            timer.Dispose();
-            Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-            Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
-        };
-        timer.Start();
-        return timer;
-    }
-
     /// <summary>File > New: network "Plant" with the wizard's radio row <paramref name="radio"/> and site "North".</summary>
     static void NewNetwork(WirelessDesignerApp app, string radio)
     {
@@ -84,8 +66,8 @@ public class FileJobTests
         string path = Scratch(name);
         WirelessDesignerApp app = Ui.StartApp();
         NewNetwork(app, radio);
-        Answer(Ui.Get<SaveFileDialog>(app, "m_saveAsDialog"), path);
-        Ui.Click(app, "m_saveAsItem");
+        using (Ui.AnswerFiles(path))
+            Ui.Click(app, "m_saveAsItem");
         Ui.Quit(app);
         return path;
     }
@@ -147,8 +129,8 @@ public class FileJobTests
                 report.AddRange(g.Controls.OfType<Label>().Select(l => g.Text + ": " + l.Text));
             r.Close();
         });
-        Answer(Ui.Get<OpenFileDialog>(app, "m_openDialog"), path);
-        Ui.Click(app, "m_openItem");
+        using (Ui.AnswerFiles(path))
+            Ui.Click(app, "m_openItem");
         try
         {
             Assert.Contains("Site \"North\": Radio: RLX-IH-A", report);
@@ -170,16 +152,15 @@ public class FileJobTests
         {
             NewNetwork(app, "RLX-IHW");
             Assert.Equal("*" + Product, app.Text);
-            Answer(Ui.Get<SaveFileDialog>(app, "m_saveAsDialog"), path);
-            Ui.Click(app, "m_saveItem");
+            using (Ui.AnswerFiles(path))
+                Ui.Click(app, "m_saveItem");
             Assert.EndsWith("Saved.wdd" + Product, app.Text);
 
             AnswerNewSite("South");
             Ui.Get<NetworkDiagramView>(app, "m_diagramView").CreateSite(new Point(40, 40));
             Assert.EndsWith("Saved.wdd*" + Product, app.Text);
-            System.Windows.Forms.Timer unexpected = Answer(Ui.Get<SaveFileDialog>(app, "m_saveAsDialog"), other);
-            Ui.Click(app, "m_saveItem");
-            unexpected.Dispose();
+            using (Ui.AnswerFiles(other))
+                Ui.Click(app, "m_saveItem");
             Assert.False(File.Exists(other));
             Assert.Contains("name=\"South\"", File.ReadAllText(path));
             Assert.EndsWith("Saved.wdd" + Product, app.Text);
@@ -203,8 +184,8 @@ public class FileJobTests
             Assert.NotNull(Ui.Get<NetworkDocument>(app, "m_doc"));
 
             Ui.MessageAnswer = DialogResult.Yes;
-            Answer(Ui.Get<SaveFileDialog>(app, "m_saveAsDialog"), path);
-            Ui.Click(app, "m_closeItem");
+            using (Ui.AnswerFiles(path))
+                Ui.Click(app, "m_closeItem");
             Assert.True(File.Exists(path));
             Assert.Null(Ui.Get<NetworkDocument>(app, "m_doc"));
             Assert.Equal("Wireless Designer", app.Text);

@@ -62,6 +62,53 @@ static class Ui
         StartTimer();
     }
 
+    /// <summary>
+    /// Answers each showing of a form that <paramref name="match"/> picks, until the returned timer
+    /// is disposed: for forms the program shows more than once, and for Mono's common dialogs.
+    /// </summary>
+    public static Timer Answer(Func<Form, bool> match, Action<Form> act)
+    {
+        HashSet<Form> answered = new HashSet<Form>();
+        Timer timer = new Timer { Interval = 30 };
+        timer.Tick += (s, e) =>
+        {
+            answered.RemoveWhere(f => !f.Visible);
+            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !answered.Contains(f) && match(f));
+            if (form == null) return;
+            answered.Add(form);
+            act(form);
+        };
+        timer.Start();
+        return timer;
+    }
+
+    /// <summary>Answers common dialogs of type T, given the dialog and the form Mono shows it in.</summary>
+    public static Timer AnswerCommon<T>(Action<T, Form> act) where T : CommonDialog
+    {
+        return Answer(f => f.GetType().Name == "DialogForm" && Get<object>(f, "owner") is T, f => act(Get<T>(f, "owner"), f));
+    }
+
+    /// <summary>
+    /// Answers file dialogs with <paramref name="path"/> as a user does: once Mono's dialog has
+    /// listed its folder (its lister fails if the dialog closes first), goes to the file's folder
+    /// (the one the dialog opens in may be gone, and then it refuses any name), types the name
+    /// and clicks Open / Save.
+    /// </summary>
+    public static Timer AnswerFiles(string path)
+    {
+        return AnswerCommon<FileDialog>((d, f) =>
+        {
+            System.Threading.Thread lister = Get<System.Threading.Thread>(Get<object>(d, "vfs"), "worker");
+            while (lister != null && lister.IsAlive)
+            {
+                Pump();
+            }
+            Call(Get<object>(d, "mwfFileView"), "ChangeDirectory", null, Path.GetDirectoryName(path));
+            Get<ComboBox>(d, "fileNameComboBox").Text = Path.GetFileName(path);
+            Get<Button>(d, "openSaveButton").PerformClick();
+        });
+    }
+
     static void StartTimer()
     {
         if (s_timer != null) return;
@@ -72,6 +119,8 @@ static class Ui
 
     static void Poll()
     {
+        // A form the program shows again (a dialog it keeps) is answered again.
+        s_handled.RemoveWhere(f => !f.Visible);
         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
         {
             if (!f.Visible || s_handled.Contains(f)) continue;

@@ -51,30 +51,6 @@ public class WizardTests
     }
 
     /// <summary>
-    /// Answers the next file dialog with <paramref name="path"/> as a user does, once Mono's dialog
-    /// has listed its folder (its lister thread fails if the dialog is gone before it ends).
-    /// </summary>
-    static void NextFile(string path)
-    {
-        Type form = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
-        Action<Form> answer = f =>
-        {
-            FileDialog dialog = Ui.Get<FileDialog>(f, "owner");
-            System.Threading.Thread lister = Ui.Get<System.Threading.Thread>(Ui.Get<object>(dialog, "vfs"), "worker");
-            while (lister != null && lister.IsAlive)
-            {
-                Ui.Pump();
-            }
-            Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-            Ui.Click(dialog, "openSaveButton");
-            // A file dialog shows the same form each time; Ui answers a form once.
-            ((HashSet<Form>)typeof(Ui).GetField("s_handled", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Remove(f);
-        };
-        typeof(Ui).GetMethod("Next").MakeGenericMethod(form).Invoke(null, new object[] {
-            Delegate.CreateDelegate(typeof(Action<>).MakeGenericType(form), answer.Target, answer.Method) });
-    }
-
-    /// <summary>
     /// From the name page through "Help me decide." (the radio tree's first node, selected when the
     /// tree takes the focus), the technology page and for frequency hopping the connection page, to
     /// the family page's radio in the United States, and Finish.
@@ -250,23 +226,25 @@ public class WizardTests
                 Ui.Get<TextBox>(Ui.Get<object>(w, "m_ucNetworkName"), "m_name").Text = "Plant";
                 Decide(w, "FrequencyHopping", "Serial", "m_ucAllSerial", "RLX_IFH9S");
             });
-            NextFile(Path.Combine(dir, "Plant.wdd"));
-            Ui.Click(app, "m_saveAsItem");
+            using (Ui.AnswerFiles(Path.Combine(dir, "Plant.wdd")))
+                Ui.Click(app, "m_saveAsItem");
         }
         finally { Ui.Quit(app); }
 
         app = new WirelessDesignerApp(new string[0]);
         Ui.Next<StartDialog>(d => Ui.Click(d, "btOpen"));
-        NextFile(Path.Combine(dir, "Plant.wdd"));
-        app.Show();
-        Ui.Pump();
+        using (Ui.AnswerFiles(Path.Combine(dir, "Plant.wdd")))
+        {
+            app.Show();
+            Ui.Pump();
+        }
         try
         {
             Assert.Equal("RLX-IFH9S", FirstSite(app).Radio.PartNumber);
             foreach (string ext in new[] { "csv", "txt", "xml" })
             {
-                NextFile(Path.Combine(dir, "Plant." + ext));
-                Ui.Click(app, "m_exportWizardChoicesItem");
+                using (Ui.AnswerFiles(Path.Combine(dir, "Plant." + ext)))
+                    Ui.Click(app, "m_exportWizardChoicesItem");
             }
         }
         finally { Ui.Quit(app); }
