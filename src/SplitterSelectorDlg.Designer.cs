@@ -197,6 +197,7 @@ namespace BelveVik.WirelessDesigner
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Splitter Selection";
             this.Load += new System.EventHandler(this.SplitterSelectorDlg_Load);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
             ((System.ComponentModel.ISupportInitialize)(this.m_splitterPicture)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
