@@ -25,17 +25,7 @@ public class DiagramTests : IDisposable
     {
         m_app = new WirelessDesignerApp(new string[0]);
         Ui.Next<StartDialog>(d => ((Button)d.Controls.Find("btNew", true)[0]).PerformClick());
-        Ui.Next<NewSiteWizard>(w =>
-        {
-            w.ShowNextScreen();
-            TreeView tree = Ui.Get<ucAllRadios>(w, "m_ucAllRadios").treeView1;
-            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == radioType);
-            w.ShowNextScreen();
-            Ui.Get<ucCountry>(w, "m_ucCountry").listView1.Items[0].Selected = true;
-            w.ShowNextScreen();
-            Ui.Click(w, "m_finishButton");
-        });
-        AnswerNewSite("A");
+        Ui.AnswerNewNetwork(radioType, null, "A", "0");
         // Mono's CopyFromScreen (the snapshot behind rubber bands and drags) fails for a view
         // reaching past the screen, so the window is kept from cascading down the screen.
         m_app.StartPosition = FormStartPosition.Manual;
@@ -52,26 +42,6 @@ public class DiagramTests : IDisposable
     public void Dispose()
     {
         if (m_app != null) Ui.Quit(m_app);
-    }
-
-    /// <summary>Answers the next NewSiteDlg (radio to antenna distance 0: the antenna on the radio).</summary>
-    static void AnswerNewSite(string name)
-    {
-        Ui.Next<NewSiteDlg>(d =>
-        {
-            Ui.Get<TextBox>(d, "m_name").Text = name;
-            Ui.Get<TextBox>(d, "m_distance").Text = "0";
-            Ui.Click(d, "m_OK");
-        });
-    }
-
-    static void AnswerNewLink(string miles)
-    {
-        Ui.Next<NewLinkDlg>(d =>
-        {
-            Ui.Get<TextBox>(d, "m_distance").Text = miles;
-            Ui.Click(d, "m_OK");
-        });
     }
 
     void Mouse(string handler, Point p, MouseButtons button = MouseButtons.Left)
@@ -115,7 +85,7 @@ public class DiagramTests : IDisposable
     {
         if (partNumber != null) m_doc.UpdateDefaultParts(partNumber);
         Key(m_app, Keys.Control | Keys.D2);
-        AnswerNewSite(name);
+        Ui.AnswerNewSite(name, "0");
         Click(p);
         return Site(name);
     }
@@ -127,7 +97,7 @@ public class DiagramTests : IDisposable
     NetworkLink Link(NetworkSite from, int fromPoint, NetworkSite to, int toPoint, string miles = "0.621")
     {
         Key(m_app, Keys.Control | Keys.D3);
-        if (miles != null) AnswerNewLink(miles);
+        if (miles != null) Ui.AnswerNewLink(miles);
         else Ui.Next<NewLinkDlg>(d => d.DialogResult = DialogResult.Cancel);
         Drag(from.GetConPointCoord(fromPoint, m_view.ScrollOffset), to.GetConPointCoord(toPoint, m_view.ScrollOffset));
         return NetworkLink.GetLink(from, to);
@@ -177,7 +147,7 @@ public class DiagramTests : IDisposable
         Mouse("OnMouseDown", new Point(150, 500), MouseButtons.Right);
         ContextMenuStrip menu = Ui.Get<ContextMenuStrip>(m_view, "m_contextMenu");
         Assert.True(menu.Visible);
-        AnswerNewSite("C");
+        Ui.AnswerNewSite("C", "0");
         menu.Items["m_addSiteItem"].PerformClick();
         menu.Close();
         Ui.Pump();
@@ -350,7 +320,7 @@ public class DiagramTests : IDisposable
 
         Click(Center(b));
         Key(m_view, Keys.Delete);
-        AnswerNewLink("1");
+        Ui.AnswerNewLink("1");
         Ui.Click(m_app, "m_undoItem");
 
         Assert.NotNull(NetworkLink.GetLink(a, b));

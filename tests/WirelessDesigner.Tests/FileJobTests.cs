@@ -35,29 +35,8 @@ public class FileJobTests
     /// <summary>File > New: network "Plant" with the wizard's radio row <paramref name="radio"/> and site "North".</summary>
     static void NewNetwork(WirelessDesignerApp app, string radio)
     {
-        Ui.Next<NewSiteWizard>(w =>
-        {
-            Ui.Get<TextBox>(Ui.Get<object>(w, "m_ucNetworkName"), "m_name").Text = "Plant";
-            w.ShowNextScreen();
-            TreeView tree = Ui.Get<ucAllRadios>(w, "m_ucAllRadios").treeView1;
-            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == radio);
-            w.ShowNextScreen();
-            Ui.Get<ucCountry>(w, "m_ucCountry").listView1.Items.Cast<ListViewItem>().First(i => i.Text == "United States").Selected = true;
-            w.ShowNextScreen();
-            Ui.Click(w, "m_finishButton");
-        });
-        AnswerNewSite("North");
+        Ui.AnswerNewNetwork(radio, "Plant", "North", "10");
         Ui.Click(app, "m_newItem");
-    }
-
-    static void AnswerNewSite(string name)
-    {
-        Ui.Next<NewSiteDlg>(d =>
-        {
-            Ui.Get<TextBox>(d, "m_name").Text = name;
-            Ui.Get<TextBox>(d, "m_distance").Text = "10";
-            Ui.Click(d, "m_OK");
-        });
     }
 
     /// <summary>Makes and saves a network through the program; returns the file.</summary>
@@ -156,7 +135,7 @@ public class FileJobTests
                 Ui.Click(app, "m_saveItem");
             Assert.EndsWith("Saved.wdd" + Product, app.Text);
 
-            AnswerNewSite("South");
+            Ui.AnswerNewSite("South", "10");
             Ui.Get<NetworkDiagramView>(app, "m_diagramView").CreateSite(new Point(40, 40));
             Assert.EndsWith("Saved.wdd*" + Product, app.Text);
             using (Ui.AnswerFiles(other))

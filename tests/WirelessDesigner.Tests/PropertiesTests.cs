@@ -18,52 +18,11 @@ public class PropertiesTests
     internal static WirelessDesignerApp NewNetwork(string radioType)
     {
         WirelessDesignerApp app = new WirelessDesignerApp(new string[0]);
-        On<StartDialog>(d => ((Button)d.Controls.Find("btNew", true)[0]).PerformClick());
-        On<NewSiteWizard>(w =>
-        {
-            w.ShowNextScreen();
-            TreeView tree = Ui.Get<ucAllRadios>(w, "m_ucAllRadios").treeView1;
-            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == radioType);
-            w.ShowNextScreen();
-            Ui.Get<ucCountry>(w, "m_ucCountry").listView1.Items[0].Selected = true;
-            w.ShowNextScreen();
-            Ui.Click(w, "m_finishButton");
-        });
-        On<NewSiteDlg>(d => NameSite(d, "A"));
+        Ui.Next<StartDialog>(d => ((Button)d.Controls.Find("btNew", true)[0]).PerformClick());
+        Ui.AnswerNewNetwork(radioType, null, "A", "10");
         app.Show();
         Ui.Pump();
         return app;
-    }
-
-    static readonly List<Form> s_forms = new List<Form>();
-
-    /// <summary>
-    /// Ui.Next that also keeps the dialog, so Quit disposes it: under Mono, dialogs left to the
-    /// finalizer fail at the end of the run and the runner prints no summary.
-    /// </summary>
-    internal static void On<T>(System.Action<T> act) where T : Form
-    {
-        Ui.Next<T>(f =>
-        {
-            s_forms.Add(f);
-            act(f);
-        });
-    }
-
-    /// <summary>Disposes the dialogs the test answered and closes the main window.</summary>
-    internal static void Quit(WirelessDesignerApp app)
-    {
-        foreach (Form f in s_forms)
-            f.Dispose();
-        s_forms.Clear();
-        Ui.Quit(app);
-    }
-
-    static void NameSite(NewSiteDlg d, string name)
-    {
-        Ui.Get<TextBox>(d, "m_name").Text = name;
-        Ui.Get<TextBox>(d, "m_distance").Text = "10";
-        Ui.Click(d, "m_OK");
     }
 
     static NetworkDocument Doc(WirelessDesignerApp app) => Ui.Get<NetworkDocument>(app, "m_doc");
@@ -112,14 +71,10 @@ public class PropertiesTests
     /// <summary>Adds site "B" beside "A" with the site tool and links A to B over one mile.</summary>
     static NetworkLink AddLinkedSite(WirelessDesignerApp app)
     {
-        On<NewSiteDlg>(d => NameSite(d, "B"));
+        Ui.AnswerNewSite("B", "10");
         NetworkDiagramView view = View(app);
         view.CreateSite(new Point(view.Width / 2 + 200, view.Height / 2));
-        On<NewLinkDlg>(d =>
-        {
-            Ui.Get<TextBox>(d, "m_distance").Text = "1";
-            Ui.Click(d, "m_OK");
-        });
+        Ui.AnswerNewLink("1");
         Rectangle r = Rectangle.Empty;
         return (NetworkLink)Ui.Call(Doc(app), "AddLink", Site(app, "A"), 1, Site(app, "B"), 0, r);
     }
@@ -129,8 +84,8 @@ public class PropertiesTests
     {
         s_error = null;
         System.Action<Form> act = d => Later(d, () => steps(d));
-        if (site.Radio.PartNumber.Contains("IH2N")) On<SitePropertiesIH2NDlg>(act);
-        else On<SitePropertiesDlg>(act);
+        if (site.Radio.PartNumber.Contains("IH2N")) Ui.Next<SitePropertiesIH2NDlg>(act);
+        else Ui.Next<SitePropertiesDlg>(act);
         DoubleClick(app, site);
         Assert.Null(s_error);
     }
@@ -199,7 +154,7 @@ public class PropertiesTests
             Assert.Equal("10", distance);
             Assert.Equal(chain, Chain(site));
         }
-        finally { Quit(app); }
+        finally { Ui.Quit(app); }
     }
 
     /// <summary>
@@ -216,9 +171,9 @@ public class PropertiesTests
             double signal = link.SignalLevel;
             EditSite(app, Site(app, "A"), d =>
             {
-                On<AntennaSelectorDlg>(s => Choose(s, "MIMO_Omni", "A2505S-OM"));
+                Ui.Next<AntennaSelectorDlg>(s => Choose(s, "MIMO_Omni", "A2505S-OM"));
                 Ui.Click(d, "m_antenna");
-                On<CableSelectorDlg>(s =>
+                Ui.Next<CableSelectorDlg>(s =>
                 {
                     Ui.Get<ComboBox>(s, "m_lengths").SelectedItem = "10ft";
                     Ui.Click(s, "m_OK");
@@ -232,7 +187,7 @@ public class PropertiesTests
             Assert.Contains("CV195-RSP-NF-10", chain);
             Assert.NotEqual(signal, link.SignalLevel);
         }
-        finally { Quit(app); }
+        finally { Ui.Quit(app); }
     }
 
     /// <summary>
@@ -245,13 +200,13 @@ public class PropertiesTests
         WirelessDesignerApp app = NewNetwork("RLXIB-IHN");
         try
         {
-            On<SettingsDlg>(d => Later(d, () =>
+            Ui.Next<SettingsDlg>(d => Later(d, () =>
             {
-                On<AntennaSelectorDlg>(s => Choose(s, "MIMO_Omni", "A2505S-OM"));
+                Ui.Next<AntennaSelectorDlg>(s => Choose(s, "MIMO_Omni", "A2505S-OM"));
                 Ui.Click(d, "m_defCabAnt");
-                On<AntennaSelectorDlg>(s => Choose(s, "MIMO_Omni", "A2505S-OM"));
+                Ui.Next<AntennaSelectorDlg>(s => Choose(s, "MIMO_Omni", "A2505S-OM"));
                 Ui.Click(d, "m_defDirAnt");
-                On<LPSelectorDlg>(s =>
+                Ui.Next<LPSelectorDlg>(s =>
                 {
                     Ui.Get<CheckBox>(s, "m_enableLPs").Checked = false;
                     Ui.Click(s, "m_OK");
@@ -263,12 +218,7 @@ public class PropertiesTests
             NetworkDiagramView view = View(app);
             foreach (string distance in new[] { "10", "0" })
             {
-                On<NewSiteDlg>(d =>
-                {
-                    Ui.Get<TextBox>(d, "m_name").Text = "S" + distance;
-                    Ui.Get<TextBox>(d, "m_distance").Text = distance;
-                    Ui.Click(d, "m_OK");
-                });
+                Ui.AnswerNewSite("S" + distance, distance);
                 view.CreateSite(new Point(100, 100 + 10 * distance.Length));
                 string chain = Chain(Site(app, "S" + distance));
                 Assert.Contains("A2505S-OM", chain);
@@ -276,7 +226,7 @@ public class PropertiesTests
                 Assert.DoesNotContain("LP-", chain);
             }
         }
-        finally { Quit(app); }
+        finally { Ui.Quit(app); }
     }
 
     /// <summary>
@@ -295,7 +245,7 @@ public class PropertiesTests
             bool shown = false;
             int current = 0;
             string rate = null;
-            On<LinkPropertiesDlg>(d =>
+            Ui.Next<LinkPropertiesDlg>(d =>
             {
                 bar = Ui.Get<QuantityBar>(d, "m_signalLevel");
                 shown = bar.Visible;
@@ -314,7 +264,7 @@ public class PropertiesTests
             Assert.True(link.ChannelBonding);
             Assert.Equal(rate, link.DataRateText);
         }
-        finally { Quit(app); }
+        finally { Ui.Quit(app); }
     }
 
     /// <summary>
@@ -335,13 +285,13 @@ public class PropertiesTests
                 Ui.Get<TextBox>(d, "m_distance").Text = "abc";
                 Ui.Call(d, "OnDistanceChanged1", d, new KeyPressEventArgs('c'));
                 Ui.Click(d, "m_applyDistance1");
-                On<AntennaSelectorDlg>(s => Later(s, () =>
+                Ui.Next<AntennaSelectorDlg>(s => Later(s, () =>
                 {
                     Ui.Get<ListBox>(s, "m_antennas").SelectedIndex = -1;
                     Ui.Click(s, "m_OK");
                 }));
                 Ui.Click(d, "m_antenna");
-                On<CableSelectorDlg>(s => Later(s, () =>
+                Ui.Next<CableSelectorDlg>(s => Later(s, () =>
                 {
                     Ui.Get<ComboBox>(s, "m_lengths").SelectedIndex = -1;
                     Ui.Click(s, "m_OK");
@@ -349,7 +299,7 @@ public class PropertiesTests
                 Ui.Click(d, "m_conversionCable");
                 Ui.Click(d, "m_OK");
             });
-            On<LinkPropertiesDlg>(d => Later(d, () =>
+            Ui.Next<LinkPropertiesDlg>(d => Later(d, () =>
             {
                 Ui.Get<TextBox>(d, "m_distance").Text = "-5";
                 Ui.Click(d, "m_OK");
@@ -361,6 +311,6 @@ public class PropertiesTests
                 Ui.Messages.Select(m => m.Substring(m.IndexOf('|') + 1)));
             Assert.Equal(1, link.Distance.Value);
         }
-        finally { Quit(app); }
+        finally { Ui.Quit(app); }
     }
 }

@@ -20,37 +20,16 @@ public class SettingsTests
         Settings.Default.Metric = false;
         WirelessDesignerApp app = new WirelessDesignerApp(new string[0]);
         Ui.Next<StartDialog>(d => ((Button)d.Controls.Find("btNew", true)[0]).PerformClick());
-        Ui.Next<NewSiteWizard>(w =>
-        {
-            w.ShowNextScreen();
-            TreeView tree = Ui.Get<ucAllRadios>(w, "m_ucAllRadios").treeView1;
-            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "RLX-IHW");
-            w.ShowNextScreen();
-            Ui.Get<ucCountry>(w, "m_ucCountry").listView1.Items.Cast<ListViewItem>().First(i => i.Text == "United States").Selected = true;
-            w.ShowNextScreen();
-            Ui.Click(w, "m_finishButton");
-        });
-        Ui.Next<NewSiteDlg>(d => NameSite(d, "North"));
+        Ui.AnswerNewNetwork("RLX-IHW", null, "North", "10");
         app.Show();
         Ui.Pump();
-        Ui.Next<NewSiteDlg>(d => NameSite(d, "South"));
+        Ui.AnswerNewSite("South", "10");
         Ui.Get<NetworkDiagramView>(app, "m_diagramView").CreateSite(new Point(400, 100));
-        Ui.Next<NewLinkDlg>(d =>
-        {
-            Ui.Get<TextBox>(d, "m_distance").Text = "1";
-            Ui.Click(d, "m_OK");
-        });
+        Ui.AnswerNewLink("1");
         NetworkDocument doc = Ui.Get<NetworkDocument>(app, "m_doc");
         Rectangle refresh;
         Assert.NotNull(doc.AddLink(Site(doc, "North"), 1, Site(doc, "South"), 0, out refresh));
         return app;
-    }
-
-    static void NameSite(NewSiteDlg d, string name)
-    {
-        Ui.Get<TextBox>(d, "m_name").Text = name;
-        Ui.Get<TextBox>(d, "m_distance").Text = "10";
-        Ui.Click(d, "m_OK");
     }
 
     static NetworkSite Site(NetworkDocument doc, string name)

@@ -26,14 +26,14 @@ public class SitePropertiesDlgTests
                 Ui.Click(d, "m_applyDistance1");
                 Ui.Get<ComboBox>(d, "m_radioPower").SelectedIndex = 0;
                 Ui.Get<CheckBox>(d, "m_useEnclosure").Checked = true;
-                PropertiesTests.On<LocationDlg>(l =>
+                Ui.Next<LocationDlg>(l =>
                 {
                     l.Latitude = 60.5;
                     l.Longitude = 10.25;
                     Ui.Click(l, "m_OK");
                 });
                 Ui.Click(d, "m_location");
-                PropertiesTests.On<SplitterSelectorDlg>(l =>
+                Ui.Next<SplitterSelectorDlg>(l =>
                 {
                     Ui.Get<ListBox>(l, "m_splitters").SelectedIndex = 0;
                     Ui.Click(l, "m_OK");
@@ -53,6 +53,6 @@ public class SitePropertiesDlgTests
             Assert.Equal(10, site.AntennaHeightQuantities[0]);
             Assert.False(site.HasGlobalPosition);
         }
-        finally { PropertiesTests.Quit(app); }
+        finally { Ui.Quit(app); }
     }
 }

@@ -14,24 +14,7 @@ public class StartTests
     {
         WirelessDesignerApp app = new WirelessDesignerApp(new string[0]);
         Ui.Next<StartDialog>(d => ((Button)d.Controls.Find("btNew", true)[0]).PerformClick());
-        Ui.Next<NewSiteWizard>(w =>
-        {
-            Ui.Get<TextBox>(Ui.Get<object>(w, "m_ucNetworkName"), "m_name").Text = "Plant";
-            w.ShowNextScreen();
-            TreeView tree = Ui.Get<ucAllRadios>(w, "m_ucAllRadios").treeView1;
-            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "RLX-IHW");
-            w.ShowNextScreen();
-            ListView countries = Ui.Get<ucCountry>(w, "m_ucCountry").listView1;
-            countries.Items.Cast<ListViewItem>().First(i => i.Text == "United States").Selected = true;
-            w.ShowNextScreen();
-            Ui.Click(w, "m_finishButton");
-        });
-        Ui.Next<NewSiteDlg>(d =>
-        {
-            Ui.Get<TextBox>(d, "m_name").Text = "North";
-            Ui.Get<TextBox>(d, "m_distance").Text = "10";
-            Ui.Click(d, "m_OK");
-        });
+        Ui.AnswerNewNetwork("RLX-IHW", "Plant", "North", "10");
         app.Show();
         Ui.Pump();
         try

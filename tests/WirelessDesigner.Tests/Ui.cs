@@ -26,6 +26,7 @@ static class Ui
 
     static readonly Queue<KeyValuePair<Type, Action<Form>>> s_handlers = new Queue<KeyValuePair<Type, Action<Form>>>();
     static readonly HashSet<Form> s_handled = new HashSet<Form>();
+    static readonly List<Form> s_answered = new List<Form>();
     static Timer s_timer;
 
     static Ui()
@@ -127,6 +128,7 @@ static class Ui
             if (s_handlers.Count > 0 && s_handlers.Peek().Key.IsInstanceOfType(f))
             {
                 s_handled.Add(f);
+                s_answered.Add(f);
                 s_handlers.Dequeue().Value(f);
                 return;
             }
@@ -156,13 +158,62 @@ static class Ui
         return app;
     }
 
-    /// <summary>Closes the main window, answering its questions with No.</summary>
+    /// <summary>
+    /// Closes the main window, answering its questions with No, and disposes the dialogs answered
+    /// (under Mono, dialogs left to the finalizer fail at the end of the run).
+    /// </summary>
     public static void Quit(Form app)
     {
+        foreach (Form f in s_answered)
+            f.Dispose();
+        s_answered.Clear();
         MessageAnswer = DialogResult.No;
         app.Close();
         app.Dispose();
         s_handlers.Clear();
+    }
+
+    /// <summary>
+    /// Answers the New Site Wizard as a user making a network of one radio does: the network name
+    /// (null keeps the wizard's), the radio type picked in the tree, the United States, Finish;
+    /// then the first site's NewSiteDlg.
+    /// </summary>
+    public static void AnswerNewNetwork(string radioType, string networkName, string siteName, string distance)
+    {
+        Next<NewSiteWizard>(w =>
+        {
+            if (networkName != null)
+                Get<TextBox>(Get<object>(w, "m_ucNetworkName"), "m_name").Text = networkName;
+            w.ShowNextScreen();
+            TreeView tree = Get<ucAllRadios>(w, "m_ucAllRadios").treeView1;
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == radioType);
+            w.ShowNextScreen();
+            Get<ucCountry>(w, "m_ucCountry").listView1.Items.Cast<ListViewItem>().First(i => i.Text == "United States").Selected = true;
+            w.ShowNextScreen();
+            Click(w, "m_finishButton");
+        });
+        AnswerNewSite(siteName, distance);
+    }
+
+    /// <summary>Answers the next NewSiteDlg with the site's name and radio to antenna distance.</summary>
+    public static void AnswerNewSite(string name, string distance)
+    {
+        Next<NewSiteDlg>(d =>
+        {
+            Get<TextBox>(d, "m_name").Text = name;
+            Get<TextBox>(d, "m_distance").Text = distance;
+            Click(d, "m_OK");
+        });
+    }
+
+    /// <summary>Answers the next NewLinkDlg with the link's distance.</summary>
+    public static void AnswerNewLink(string distance)
+    {
+        Next<NewLinkDlg>(d =>
+        {
+            Get<TextBox>(d, "m_distance").Text = distance;
+            Click(d, "m_OK");
+        });
     }
 
     /// <summary>Clicks a menu item, toolbar button or button held in a private field.</summary>

@@ -21,43 +21,19 @@ public class ViewTests
     {
         Ui.Next<StartDialog>(d => ((Button)d.Controls.Find("btNew", true)[0]).PerformClick());
         WirelessDesignerApp app = new WirelessDesignerApp(new string[0]);
-        Ui.Next<NewSiteWizard>(w =>
-        {
-            Ui.Get<TextBox>(Ui.Get<object>(w, "m_ucNetworkName"), "m_name").Text = "Plant";
-            w.ShowNextScreen();
-            TreeView tree = Ui.Get<ucAllRadios>(w, "m_ucAllRadios").treeView1;
-            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "RLX-IHW");
-            w.ShowNextScreen();
-            Ui.Get<ucCountry>(w, "m_ucCountry").listView1.Items.Cast<ListViewItem>().First(i => i.Text == "United States").Selected = true;
-            w.ShowNextScreen();
-            Ui.Click(w, "m_finishButton");
-        });
-        NextSite("North", "10");
+        Ui.AnswerNewNetwork("RLX-IHW", "Plant", "North", "10");
         app.Show();
         Ui.Pump();
-        NextSite("South", "20");
+        Ui.AnswerNewSite("South", "20");
         Ui.Get<NetworkDiagramView>(app, "m_diagramView").CreateSite(new Point(400, 100));
         NetworkDocument doc = Ui.Get<NetworkDocument>(app, "m_doc");
         NetworkSite[] sites = doc.GetItems().OfType<NetworkSite>().ToArray();
-        Ui.Next<NewLinkDlg>(d =>
-        {
-            Ui.Get<TextBox>(d, "m_distance").Text = "2";
-            Ui.Click(d, "m_OK");
-        });
+        Ui.AnswerNewLink("2");
         Ui.Call(doc, "AddLink", sites[0], 1, sites[1], 0, Rectangle.Empty);
         Ui.Pump();
         return app;
     }
 
-    static void NextSite(string name, string distance)
-    {
-        Ui.Next<NewSiteDlg>(d =>
-        {
-            Ui.Get<TextBox>(d, "m_name").Text = name;
-            Ui.Get<TextBox>(d, "m_distance").Text = distance;
-            Ui.Click(d, "m_OK");
-        });
-    }
 
     static void Select(WirelessDesignerApp app, string tab)
     {
@@ -159,7 +135,7 @@ public class ViewTests
             Assert.Equal("RLX2-IH2N-A", parts.Rows[0].Cells[1].Value);
             Assert.Contains(parts.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[0].Value == "B5");
         }
-        finally { PropertiesTests.Quit(app); }
+        finally { Ui.Quit(app); }
     }
 
     /// <summary>Job 22: File > Export Details > Site Details writes every site in the chosen format.</summary>

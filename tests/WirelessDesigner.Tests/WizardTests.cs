@@ -28,12 +28,7 @@ public class WizardTests
             catch (Exception e) { failure = e; }
             if (w.DialogResult == DialogResult.None) w.Close();
         })));
-        Ui.Next<NewSiteDlg>(d =>
-        {
-            Ui.Get<TextBox>(d, "m_name").Text = "North";
-            Ui.Get<TextBox>(d, "m_distance").Text = "10";
-            Ui.Click(d, "m_OK");
-        });
+        Ui.AnswerNewSite("North", "10");
         Ui.Click(app, "m_newItem");
         if (failure != null) throw failure;
     }
