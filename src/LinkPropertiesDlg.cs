@@ -1195,8 +1195,8 @@ namespace BelveVik.WirelessDesigner
             m_link.UpdateLinkStatus(m_link.First.GetAntennaIndex(m_link.Second.Name),
                 m_link.Second.GetAntennaIndex(m_link.First.Name));
 
-            m_site1Signal.Text = string.Format("{0}dBm", m_link.SecondRSSI.ToString("F0"));
-            m_site2Signal.Text = string.Format("{0}dBm", m_link.FirstRSSI.ToString("F0"));
+            m_site1Signal.Text = string.Format("{0}dBm", m_link.FirstRSSI.ToString("F0"));
+            m_site2Signal.Text = string.Format("{0}dBm", m_link.SecondRSSI.ToString("F0"));
             m_RSSI.Text = string.Format("{0}dBm", m_link.SignalLevel.ToString("F0"));
             m_rssiVal = m_link.SignalLevel;
 
@@ -1221,8 +1221,8 @@ namespace BelveVik.WirelessDesigner
             m_link.UpdateLinkStatus(m_link.First.GetAntennaIndex(m_link.Second.Name),
                 m_link.Second.GetAntennaIndex(m_link.First.Name));
 
-            m_site1Signal.Text = string.Format("{0}dBm", m_link.SecondRSSI.ToString("F0"));
-            m_site2Signal.Text = string.Format("{0}dBm", m_link.FirstRSSI.ToString("F0"));
+            m_site1Signal.Text = string.Format("{0}dBm", m_link.FirstRSSI.ToString("F0"));
+            m_site2Signal.Text = string.Format("{0}dBm", m_link.SecondRSSI.ToString("F0"));
             m_RSSI.Text = string.Format("{0}dBm", m_link.SignalLevel.ToString("F0"));
             m_rssiVal = m_link.SignalLevel;
 

@@ -511,8 +511,8 @@ namespace BelveVik.WirelessDesigner
                     screenSize.Width -= current.Width;
                     screenSize.Height -= current.Height;
                     MoveAction act = new MoveAction(current, new Size(
-                        current.X - screenSize.Width / 2,
-                        current.Y - screenSize.Height / 2));
+                        screenSize.Width / 2 - current.X,
+                        screenSize.Height / 2 - current.Y));
                     m_doc.PerformAction(act);
                 }
 

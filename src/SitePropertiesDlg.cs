@@ -749,10 +749,10 @@ namespace BelveVik.WirelessDesigner
             // The default splitter is built from the current frequency's low and high bounds.
             m_siteSpr = new Splitter(1, frequency);
 
-            // The array is sized to the larger of the site's antenna count and the output count.
-            // This keeps indexing by output in range and keeps every antenna the site already
-            // holds. For example, 1 output with 3 site antennas gives 3 slots.
-            int listSize = Site.Antennas.Count > outputs ? Site.Antennas.Count : outputs;//logically these should be the same (legacy?)
+            // While the dialog has a splitter, the array is sized to the larger of the site's
+            // antenna count and the output count, keeping every antenna the site already holds:
+            // 1 output with 3 site antennas gives 3 slots. Without one it has a slot per output.
+            int listSize = Site.Antennas.Count > outputs && HasSplitter() ? Site.Antennas.Count : outputs;//logically these should be the same (legacy?)
             m_siteAntennas = new PassiveComponent[listSize];
 
             //initialize the pictures lists

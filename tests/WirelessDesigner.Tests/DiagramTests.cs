@@ -329,14 +329,18 @@ public class DiagramTests : IDisposable
     }
 
     /// <summary>
-    /// Job 17: zoom in and out scale the distances between items by 1.5 and 0.75, fit spreads
-    /// them over the view and Update View Size moves items out of negative positions.
+    /// Job 17: zoom in and out scale the distances between items by 1.5 and 0.75, fit centres a
+    /// lone site and spreads several over the view, and Update View Size moves items out of
+    /// negative positions.
     /// </summary>
     [Fact]
     public void ZoomFitAndUpdateViewSize()
     {
         NewNetwork();
         NetworkSite a = Site("A");
+        a.Position = new Point(10, 10);
+        Ui.Click(m_app, "m_fitToScreenButton");
+        Assert.Equal(new Point((m_view.Width - a.Width) / 2, (m_view.Height - a.Height) / 2), a.Position);
         NetworkSite b = AddSite("B", Point.Add(Center(a), new Size(200, 0)));
         int apart = b.X - a.X;
 

@@ -69,7 +69,7 @@ public class PropertiesTests
     static System.Exception s_error;
 
     /// <summary>Adds site "B" beside "A" with the site tool and links A to B over one mile.</summary>
-    static NetworkLink AddLinkedSite(WirelessDesignerApp app)
+    internal static NetworkLink AddLinkedSite(WirelessDesignerApp app)
     {
         Ui.AnswerNewSite("B", "10");
         NetworkDiagramView view = View(app);
@@ -230,8 +230,9 @@ public class PropertiesTests
     }
 
     /// <summary>
-    /// Job 16 (issue 5): the link dialog opens from the diagram with its signal bar at the link's
-    /// signal; a new distance, data rate and channel bonding are applied by OK.
+    /// Job 16 (issues 5 and 16): the link dialog opens from the diagram with its signal bar at the
+    /// link's signal; a new distance refreshed by its button shows each site's own signal; a new
+    /// distance, data rate and channel bonding are applied by OK.
     /// </summary>
     [Fact]
     public void LinkDialogShowsTheSignalBarAndAppliesItsChanges()
@@ -240,17 +241,26 @@ public class PropertiesTests
         try
         {
             NetworkLink link = AddLinkedSite(app);
+            EditSite(app, Site(app, "B"), d =>
+            {
+                Ui.Get<ComboBox>(d, "m_radioPower").SelectedIndex = 0;
+                Ui.Click(d, "m_OK");
+            });
             double signal = link.SignalLevel;
             QuantityBar bar = null;
             bool shown = false;
             int current = 0;
             string rate = null;
+            string[] signals = null;
             Ui.Next<LinkPropertiesDlg>(d =>
             {
                 bar = Ui.Get<QuantityBar>(d, "m_signalLevel");
                 shown = bar.Visible;
                 current = bar.CurrentQuantity;
                 Ui.Get<TextBox>(d, "m_distance").Text = "2";
+                Ui.Click(d, "m_refreshLink");
+                signals = new[] { Ui.Get<Label>(d, "m_site1Signal").Text, Ui.Get<Label>(d, "m_site2Signal").Text,
+                    link.FirstRSSI.ToString("F0") + "dBm", link.SecondRSSI.ToString("F0") + "dBm" };
                 Ui.Call(Ui.Get<CheckBox>(d, "m_channelBonding"), "OnClick", System.EventArgs.Empty);
                 d.m_dataRate.SelectedIndex = d.m_dataRate.Items.Count - 1;
                 rate = d.m_dataRate.Text;
@@ -261,6 +271,8 @@ public class PropertiesTests
             Assert.Equal((int)System.Math.Round(signal), current);
             Assert.True(bar.LowestQuantity < bar.HighestQuantity);
             Assert.Equal(2, link.Distance.Value);
+            Assert.NotEqual(signals[2], signals[3]);
+            Assert.Equal(signals.Skip(2), signals.Take(2));
             Assert.True(link.ChannelBonding);
             Assert.Equal(rate, link.DataRateText);
         }
@@ -310,6 +322,46 @@ public class PropertiesTests
                 PWDStringTable.CabSelDlg_NoSelMsg, PWDStringTable.NewLnkDlg_NegDistMsg },
                 Ui.Messages.Select(m => m.Substring(m.IndexOf('|') + 1)));
             Assert.Equal(1, link.Distance.Value);
+        }
+        finally { Ui.Quit(app); }
+    }
+
+    /// <summary>
+    /// Job 15 (issue 16): the site dialog keeps a splitter's antennas when it opens again; once
+    /// the splitter is removed it has one antenna per radio output, so Diversity gives the linked
+    /// site two antennas and Single one.
+    /// </summary>
+    [Fact]
+    public void AntennaSlotsFollowTheRadioOutputsOnceTheSplitterIsGone()
+    {
+        WirelessDesignerApp app = NewNetwork("RLX-IHW");
+        try
+        {
+            AddLinkedSite(app);
+            NetworkSite site = Site(app, "A");
+            EditSite(app, site, d =>
+            {
+                Ui.Next<SplitterSelectorDlg>(l =>
+                {
+                    Ui.Get<ListBox>(l, "m_splitters").SelectedIndex = 0;
+                    Ui.Click(l, "m_OK");
+                });
+                Ui.Click(d, "m_addSplitterButton");
+                Ui.Click(d, "m_OK");
+            });
+            EditSite(app, site, d => Ui.Click(d, "m_OK"));
+            Assert.Equal(3, site.Antennas.Count(a => a != null));
+            foreach (string mode in new[] { PWDStringTable.SiteMode_Diversity, PWDStringTable.SiteMode_Single })
+            {
+                EditSite(app, site, d =>
+                {
+                    if (site.SplitterComponent != null) Ui.Click(d, "m_removeSplitterButton");
+                    Ui.Get<ComboBox>(d, "m_antennaModes").SelectedItem = mode;
+                    Ui.Click(d, "m_OK");
+                });
+                Assert.Equal(mode == PWDStringTable.SiteMode_Single ? 1 : 2, site.Antennas.Count);
+            }
+            Assert.Equal(NetworkSite.SiteMode.SINGLE_ANTENNA, site.Mode);
         }
         finally { Ui.Quit(app); }
     }
