@@ -116,8 +116,8 @@ namespace BelveVik.WirelessDesigner {
         ///Refreshes the connection objects and description strings.
         ///</summary>
         private void RefreshConnections(int index) {
-            // Every IHN family is rebuilt by the IHN path, as InitConfiguration sets it up.
-            if (SiteRadio.Family.Contains("IHN")) {
+            // RLX2-IHNF must match exactly; other IHN families take the general path.
+            if (SiteRadio.Family == "RLX2-IHNF") {
                 RefreshIHNConnections();
                 return;
             }

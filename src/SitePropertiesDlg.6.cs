@@ -101,7 +101,7 @@ namespace BelveVik.WirelessDesigner
         /// <param name="index"></param>
         private void SaveConnectionParts(int index)
         {
-            if (SiteRadio.Family.Contains("IHN"))
+            if (SiteRadio.Family == "RLX2-IHNF")
             {
                 SaveIHNConnectionParts();
                 return;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BelveVik.WirelessDesigner;
 using BelveVik.WirelessDesigner.Common;
 using Xunit;
@@ -24,6 +25,30 @@ public class CableChoiceTests
             Assert.Equal("EX400-NM-050", doc.FindCable(nPlug, nPlug, "LMR_400", new PhysicalValue(30, PhysicalValue.FEET)).PartNumber);
             Assert.Equal("EX400-NM-025", doc.FindCable(nPlug, nPlug, "LMR_400", new PhysicalValue(7, PhysicalValue.METERS)).PartNumber);
             Assert.Null(doc.FindCable(nPlug, nPlug, "LMR_400", new PhysicalValue(101, PhysicalValue.FEET)));
+        }
+        finally { Ui.Quit(app); }
+    }
+
+    /// <summary>
+    /// Issue 15: a site whose antenna is moved to 60 ft in its dialog gets the one extension cable
+    /// that reaches, the 100 ft one, as the connection's single-cable request picks it.
+    /// </summary>
+    [Fact]
+    public void SiteBeyondFiftyFeetGetsTheHundredFootCable()
+    {
+        WirelessDesignerApp app = PropertiesTests.NewNetwork("RLXIB-IHN-W");
+        try
+        {
+            NetworkSite site = Ui.Get<NetworkDocument>(app, "m_doc").GetItems().OfType<NetworkSite>().Single();
+            PropertiesTests.EditSite(app, site, d =>
+            {
+                Ui.Get<System.Windows.Forms.TextBox>(d, "m_distance").Text = "60";
+                Ui.Call(d, "OnDistanceChanged1", d, new System.Windows.Forms.KeyPressEventArgs('0'));
+                Ui.Click(d, "m_applyDistance1");
+                Ui.Click(d, "m_OK");
+            });
+            Assert.True(site.Valid);
+            Assert.Contains("EX400-NM-100", PropertiesTests.Chain(site));
         }
         finally { Ui.Quit(app); }
     }

@@ -194,24 +194,43 @@ public class DiagramTests : IDisposable
     }
 
     /// <summary>
-    /// Issue 11: a new network of each linkable radio family gets a second site linked 1 km away
-    /// with a good signal (Wireless IO links to an 802.11 radio).
+    /// Issues 11 and 15: a new network of each radio type the wizard offers gets a second site
+    /// whose dialog opens and closes with OK (its warnings answered Yes), linked 1 km away with a
+    /// good signal (Wireless IO and the client link to an 802.11 access point), or the message of
+    /// the link rule that forbids the pair.
     /// </summary>
     [Fact]
     public void NewNetworkOfEachFamilyLinksAtOneKilometreWithGoodSignal()
     {
-        var families = new (string type, string second)[] {
-            ("RLX-IHW", null), ("RLXIB-IHN", null), ("RLXIB-IHN-W", null), ("RLX2-IH2N", null),
-            ("RLX-IFH9E", null), ("RLX-IFH9S", null), ("ILX34-AENWG", "RLX-IHW-A") };
-        foreach (var (type, second) in families)
+        var families = new (string type, string second, string refusal)[] {
+            ("RLX-IHW", null, null), ("RLXIB-IHN", null, null), ("RLXIB-IHN-W", "RLX2-IHN-A", null), ("RLX2-IH2N", null, null),
+            ("RLX-IFH9E", null, null), ("RLX-IFH9S", null, null), ("ILX34-AENWG", "RLX-IHW-A", null),
+            ("RLXIB-IHW", null, null), ("RLXIB-IHW-66", null, null), ("RLXIB-IHG", null, null), ("RLX-IHW-66", null, null),
+            ("RLXIB-IESC", "RLXIB-IHW-A", null), ("RLX-IFH24S", null, null), ("RLX-IFH24E", null, null),
+            ("RLX-FHS", null, null), ("RLX-FHE", null, null), ("RLX-FHES", null, null),
+            ("RLXIB-IESC", null, PWDStringTable.NoLink_IESC_2_IESC), ("RLX-IFH24S", "RLX-IFH24E", PWDStringTable.NoLink_IFH24S_2_IFH24E),
+            ("RLXIC-SV", null, PWDStringTable.NoLink_Cellular), ("RLXIC-EH", null, PWDStringTable.NoLink_Cellular) };
+        foreach (var (type, second, refusal) in families)
         {
             NewNetwork(type);
             NetworkSite a = Site("A");
             AddSite("B", Point.Add(Center(a), new Size(300, 0)), second);
-            NetworkLink link = Link(a, 1, Site("B"), 0, "0.6214");
-            Assert.True(link != null, type);
-            Assert.True(link.SignalStatus == NetworkLink.LinkStatus.Good || link.SignalStatus == NetworkLink.LinkStatus.Excellent,
-                type + ": " + link.SignalStatus);
+            Ui.MessageAnswer = DialogResult.Yes;
+            PropertiesTests.EditSite(m_app, a, d => Ui.Click(d, "m_OK"));
+            Ui.MessageAnswer = DialogResult.No;
+            Ui.Messages.Clear();
+            NetworkLink link = Link(a, 1, Site("B"), 0, refusal == null ? "0.6214" : null);
+            if (refusal == null)
+            {
+                Assert.True(link != null, type + " " + string.Join(" ", Ui.Messages));
+                Assert.True(link.SignalStatus == NetworkLink.LinkStatus.Good || link.SignalStatus == NetworkLink.LinkStatus.Excellent,
+                    type + ": " + link.SignalStatus);
+            }
+            else
+            {
+                Assert.Null(link);
+                Assert.Equal(refusal, Ui.Messages.Single().Split('|')[1]);
+            }
             Ui.Quit(m_app);
             m_app = null;
         }

@@ -38,14 +38,14 @@ public class PartsCatalogueTests
 
         Assert.Equal(6, connectors.Count);
         Assert.Equal(7, data.LoadAntennas(connectors, WirelessDesignerApp.ANTENNA_SET).NumParts);
-        Assert.Equal(9, radios.NumParts);
-        Assert.Equal(23, bands);
+        Assert.Equal(21, radios.NumParts);
+        Assert.Equal(45, bands);
         Assert.Equal(12, data.LoadCables(connectors, WirelessDesignerApp.CABLE_SET).NumParts);
         Assert.Equal(2, data.LoadLightningProtectors(connectors, WirelessDesignerApp.LIGHTNING_SET).NumParts);
         Assert.Equal(1, data.LoadSplitters(connectors, WirelessDesignerApp.SPLITTER_SET).NumParts);
         Assert.Equal(1, data.LoadMiscAccessories(WirelessDesignerApp.ACCESSORY_SET).NumParts);
-        Assert.Equal(9, data.LoadRegionWizard().Count);
-        Assert.Equal(13, data.LoadWizardRadioTypes().Count);
+        Assert.Equal(21, data.LoadRegionWizard().Count);
+        Assert.Equal(25, data.LoadWizardRadioTypes().Count);
         Assert.Equal(11, data.LoadLayouts().Count);
         data.Close();
     }

@@ -91,7 +91,7 @@ public class PropertiesTests
     }
 
     /// <summary>Part numbers of the site's parts and cables, in chain order.</summary>
-    static string Chain(NetworkSite site)
+    internal static string Chain(NetworkSite site)
     {
         List<BelveVik.WirelessDesigner.Component> parts;
         List<Connection> connections;
@@ -153,6 +153,43 @@ public class PropertiesTests
             Assert.Equal("A", site.Name);
             Assert.Equal("10", distance);
             Assert.Equal(chain, Chain(site));
+        }
+        finally { Ui.Quit(app); }
+    }
+
+    /// <summary>
+    /// Job 15 (issue 15): an IHN and an IHN-W site open in MIMO mode and offer MIMO and
+    /// Independent; Reset asks only its question, and Independent with the MIMO antenna gives the
+    /// one message of that rule and stays MIMO.
+    /// </summary>
+    [Theory]
+    [InlineData("RLXIB-IHN")]
+    [InlineData("RLXIB-IHN-W")]
+    public void IHNSiteDialogOffersMimoAndIndependent(string radioType)
+    {
+        WirelessDesignerApp app = NewNetwork(radioType);
+        try
+        {
+            NetworkSite site = Site(app, "A");
+            string[] modes = null, shown = null;
+            Ui.Messages.Clear();
+            Ui.MessageAnswer = DialogResult.Yes;
+            EditSite(app, site, d =>
+            {
+                ComboBox box = Ui.Get<ComboBox>(d, "m_antennaModes");
+                modes = box.Items.Cast<string>().ToArray();
+                string opened = box.Text;
+                Ui.Click(d, "m_reset");
+                string reset = box.Text;
+                box.SelectedItem = PWDStringTable.SiteMode_Indp;
+                shown = new[] { opened, reset, box.Text };
+                Ui.Click(d, "m_OK");
+            });
+            Assert.Equal(new[] { PWDStringTable.SiteMode_MIMO, PWDStringTable.SiteMode_Indp }, modes);
+            Assert.All(shown, mode => Assert.Equal(PWDStringTable.SiteMode_MIMO, mode));
+            Assert.Equal(new[] { PWDStringTable.SitePropDlg_ResetChanges, PWDStringTable.SitePropDlg_IndpNoMimo },
+                Ui.Messages.Select(m => m.Substring(m.IndexOf('|') + 1)));
+            Assert.Equal(NetworkSite.SiteMode.MIMO, site.Mode);
         }
         finally { Ui.Quit(app); }
     }

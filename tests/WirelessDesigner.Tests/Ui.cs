@@ -175,8 +175,8 @@ static class Ui
 
     /// <summary>
     /// Answers the New Site Wizard as a user making a network of one radio does: the network name
-    /// (null keeps the wizard's), the radio type picked in the tree, the United States, Finish;
-    /// then the first site's NewSiteDlg.
+    /// (null keeps the wizard's), the radio type picked in the tree, the United States where the
+    /// wizard asks the country, Finish; then the first site's NewSiteDlg.
     /// </summary>
     public static void AnswerNewNetwork(string radioType, string networkName, string siteName, string distance)
     {
@@ -188,8 +188,13 @@ static class Ui
             TreeView tree = Get<ucAllRadios>(w, "m_ucAllRadios").treeView1;
             tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == radioType);
             w.ShowNextScreen();
-            Get<ucCountry>(w, "m_ucCountry").listView1.Items.Cast<ListViewItem>().First(i => i.Text == "United States").Selected = true;
-            w.ShowNextScreen();
+            ucCountry countries = Get<ucCountry>(w, "m_ucCountry");
+            // The wizard adds each page to its panel when it first shows it.
+            if (countries.Parent != null)
+            {
+                countries.listView1.Items.Cast<ListViewItem>().First(i => i.Text == "United States").Selected = true;
+                w.ShowNextScreen();
+            }
             Click(w, "m_finishButton");
         });
         AnswerNewSite(siteName, distance);
