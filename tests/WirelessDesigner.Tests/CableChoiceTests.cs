@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using BelveVik.WirelessDesigner;
 using BelveVik.WirelessDesigner.Common;
 using Xunit;
@@ -42,8 +43,8 @@ public class CableChoiceTests
             NetworkSite site = Ui.Get<NetworkDocument>(app, "m_doc").GetItems().OfType<NetworkSite>().Single();
             PropertiesTests.EditSite(app, site, d =>
             {
-                Ui.Get<System.Windows.Forms.TextBox>(d, "m_distance").Text = "60";
-                Ui.Call(d, "OnDistanceChanged1", d, new System.Windows.Forms.KeyPressEventArgs('0'));
+                Ui.Get<TextBox>(d, "m_distance").Text = "60";
+                Ui.Call(d, "OnDistanceChanged1", d, new KeyPressEventArgs('0'));
                 Ui.Click(d, "m_applyDistance1");
                 Ui.Click(d, "m_OK");
             });

@@ -229,7 +229,7 @@ public class DiagramTests : IDisposable
             else
             {
                 Assert.Null(link);
-                Assert.Equal(refusal, Ui.Messages.Single().Split('|')[1]);
+                Assert.Equal(refusal, Ui.Messages.Single().Substring(Ui.Messages.Single().IndexOf('|') + 1));
             }
             Ui.Quit(m_app);
             m_app = null;
