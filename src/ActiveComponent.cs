@@ -131,7 +131,7 @@ namespace BelveVik.WirelessDesigner
                 // m_bandSetting is assigned first so that GetBand reads the new band. The band
                 // index itself is not range-checked, and an index outside the part's bands throws
                 // in GetBand.
-                m_powerLevel = System.Math.Min(m_powerLevel, this.GetBand().powerLevels.Length);
+                m_powerLevel = System.Math.Min(m_powerLevel, this.GetBand().powerLevels.Length - 1);
                 m_dataRateIndex = System.Math.Min(m_dataRateIndex, this.GetBand().dataRates.Length);
             }
         }
