@@ -156,14 +156,14 @@ namespace BelveVik.WirelessDesigner.Common
             {
                 if (comparisonResult > 0)
                     return middle;
-                else if ((middle + 1) < values.Length)
+                else if ((middle + 1) < startIndex + count)
                     return middle + 1;
             }
             else
             {
                 if (comparisonResult < 0)
                     return middle;
-                else if ((middle - 1) >= 0)
+                else if ((middle - 1) >= startIndex)
                     return middle - 1;
             }
             return -1;
@@ -201,14 +201,14 @@ namespace BelveVik.WirelessDesigner.Common
             {
                 if (comparisonResult >= 0)
                     return middle;
-                else if ((middle + 1) < values.Length)
+                else if ((middle + 1) < startIndex + count)
                     return middle + 1;
             }
             else
             {
                 if (comparisonResult < 0)
                     return middle;
-                else if ((middle - 1) >= 0)
+                else if ((middle - 1) >= startIndex)
                     return middle - 1;
             }
             return -1;
