@@ -276,7 +276,7 @@ namespace BelveVik.WirelessDesigner.Common
         #region Physical Distance Conversion
         public void Set(double distance, int level)
         {
-            m_value = distance * m_difLevelRatios[level];
+            m_value = distance / m_difLevelRatios[level];
         }
         public double Get(UnitType desiredUnit)
         {
@@ -302,7 +302,7 @@ namespace BelveVik.WirelessDesigner.Common
             double[] dLevelRatioX = InitRatios(desiredUnit, m_baseLevel);
             dRatio /= dLevelRatioX[0];
 
-            return m_value * dRatio * m_difLevelRatios[level];
+            return m_value * dRatio * dLevelRatioX[level];
         }
         #endregion
         #region Converstion Functions
@@ -419,16 +419,17 @@ namespace BelveVik.WirelessDesigner.Common
             // fraction on. 5.5 ft gives 5 ft and 6 in.
             for (int level = m_baseLevel - 1; level >= cutoffLevel; level-- )
             {
-                dRemainder *= m_difLevelRatios[level];
+                dRemainder *= m_difLevelRatios[level] / m_difLevelRatios[level + 1];
                 dLevelVals[level] = Math.Truncate(dRemainder);
                 dRemainder -= dLevelVals[level];
             }
-            dLevelVals[0] += dRemainder;
+            dLevelVals[Math.Min(cutoffLevel, m_baseLevel)] += dRemainder;
             for (int level = m_baseLevel + 1; level < dLevelVals.Length; level++)
             {
-                double dTemp = dLevelVals[level-1] * m_difLevelRatios[level];
+                double dStep = m_difLevelRatios[level] / m_difLevelRatios[level-1];
+                double dTemp = dLevelVals[level-1] * dStep;
                 dLevelVals[level] = Math.Truncate(dTemp);
-                dLevelVals[level-1] = dTemp - dLevelVals[level];
+                dLevelVals[level-1] = (dTemp - dLevelVals[level]) / dStep;
             }
             // Print the nonzero values.
             StringBuilder sb = new StringBuilder();
