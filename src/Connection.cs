@@ -83,24 +83,24 @@ namespace BelveVik.WirelessDesigner
                     case HardwareComponent.CONVERSION_CABLE:
                         for (i = 0; i < m_cables.Count; i++)
                             m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ConCabDtl, freq, m_length.UnitGroup);
-                        for (i = 0; i < m_cables.Count; i++)
-                            m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ConCabDtl, freq, m_length.UnitGroup);
+                        for (i = 0; i < output2.m_cables.Count; i++)
+                            output2.m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ConCabDtl, freq, m_length.UnitGroup);
                         break;
                     case HardwareComponent.EXTENSION_CABLE:
                         for (i = 0; i < m_cables.Count; i++)
                             m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ExtCabDtl, freq, m_length.UnitGroup);
-                        for (i = 0; i < m_cables.Count; i++)
-                            m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ExtCabDtl, freq, m_length.UnitGroup);
+                        for (i = 0; i < output2.m_cables.Count; i++)
+                            output2.m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ExtCabDtl, freq, m_length.UnitGroup);
                         break;
                     default:
                         for (i = 0; i < m_cables.Count - 1; i++)
                             m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ConCabDtl, freq, m_length.UnitGroup);
-                        for (i = 0; i < m_cables.Count - 1; i++)
-                            m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ConCabDtl, freq, m_length.UnitGroup);
-                        if (i < m_cables.Count)
-                            m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ExtCabDtl, freq, m_length.UnitGroup);
-                        if (i < m_cables.Count)
-                            m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ExtCabDtl, freq, m_length.UnitGroup);
+                        for (i = 0; i < output2.m_cables.Count - 1; i++)
+                            output2.m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ConCabDtl, freq, m_length.UnitGroup);
+                        if (m_cables.Count > 0)
+                            m_cables[m_cables.Count - 1].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ExtCabDtl, freq, m_length.UnitGroup);
+                        if (i < output2.m_cables.Count)
+                            output2.m_cables[i].cable.GetExportDetails(lines, categoryHead + " " + PWDStringTable.SiteDtlVw_ExtCabDtl, freq, m_length.UnitGroup);
                         break;
                 }
             }
@@ -678,7 +678,7 @@ namespace BelveVik.WirelessDesigner
             if (currCables.Length == 1)
             {
                 newCables.Add(OrientNewCable(0, currCables[0]));
-                this.Length.Value = currCables[0].Length;
+                m_length.Value = PhysicalValue.GetDistance(currCables[0].Length, Cable.DEFAULT_CABLE_UNITS, m_length.UnitDetails);
             }
             else
             {
@@ -690,7 +690,8 @@ namespace BelveVik.WirelessDesigner
                 newCables.Add(OrientNewCable(input, currCables[1].Connector1, currCables[0]));
                 newCables.Add(OrientNewCable(currCables[0].Connector2, output, currCables[1]));
 
-                this.Length.Value = currCables[0].Length + currCables[1].Length;
+                m_length.Value = PhysicalValue.GetDistance(currCables[0].Length, Cable.DEFAULT_CABLE_UNITS, m_length.UnitDetails)
+                    + PhysicalValue.GetDistance(currCables[1].Length, Cable.DEFAULT_CABLE_UNITS, m_length.UnitDetails);
                 m_cables = newCables;
             }
 
