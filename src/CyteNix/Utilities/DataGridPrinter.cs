@@ -91,8 +91,8 @@ namespace CyteNix.Utilities
                 // need a font for every odd row.
                 details.alternateRowStyle.contentsFont = cellStyle.Font != null ? cellStyle.Font : details.defaultRowStyle.contentsFont;
                 details.alternateRowStyle.fill = printBackground;
-                details.alternateRowStyle.backColor = cellStyle.BackColor;
-                details.alternateRowStyle.foreColor = cellStyle.ForeColor;
+                details.alternateRowStyle.backColor = cellStyle.BackColor.IsEmpty ? details.defaultRowStyle.backColor : cellStyle.BackColor;
+                details.alternateRowStyle.foreColor = cellStyle.ForeColor.IsEmpty ? details.defaultRowStyle.foreColor : cellStyle.ForeColor;
                 details.alternateRowStyle.padding = cellStyle.Padding;
                 details.alternateRowStyle.visible = true;
             }
