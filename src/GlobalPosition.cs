@@ -152,7 +152,7 @@ namespace BelveVik.WirelessDesigner {
             // Spherical law of cosines: the central angle in radians times the radius gives
             // meters, which are then converted to the requested units.
             return PhysicalValue.GetDistance(
-                Math.Acos(Math.Cos(lat1) * Math.Cos(lat2) * Math.Cos(long2 - long1) + Math.Sin(lat1) * Math.Sin(lat2) ) * EarthRadiusInMeters,
+                Math.Acos(Math.Max(-1.0, Math.Min(1.0, Math.Cos(lat1) * Math.Cos(lat2) * Math.Cos(long2 - long1) + Math.Sin(lat1) * Math.Sin(lat2)))) * EarthRadiusInMeters,
                 PhysicalValue.METERS,
                 units);
         }
@@ -173,7 +173,7 @@ namespace BelveVik.WirelessDesigner {
 
             double theta = Math.Atan2(
                 Math.Sin(long2 - long1) * Math.Cos(lat2), 
-                Math.Cos(lat1) * Math.Sin(lat2) - Math.Sin(lat1) * Math.Cos(lat2) * Math.Cos(lat2 - lat1));
+                Math.Cos(lat1) * Math.Sin(lat2) - Math.Sin(lat1) * Math.Cos(lat2) * Math.Cos(long2 - long1));
 
             // Atan2 gives a bearing measured clockwise from north. Subtracting a quarter turn
             // makes east angle 0, so a point due east gets x = distance, y = 0. A point due north
