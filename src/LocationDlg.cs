@@ -64,8 +64,7 @@ namespace BelveVik.WirelessDesigner
                 switch (m_latLong.SelectedTab.Name)
                 {
                     case "DDPage": // dd.dddd
-                        if (m_DDSouth.Checked) m_dVal1 = -m_dVal1;
-                        return m_dVal1;
+                        return m_DDSouth.Checked ? -m_dVal1 : m_dVal1;
                     case "DMPage": // dd° mm.mmmm'
                         return GlobalPosition.GlobalPosFromDMString(m_iVal1, m_dVal1, m_DMNorth.Checked);
 
@@ -129,8 +128,7 @@ namespace BelveVik.WirelessDesigner
                 switch (m_latLong.SelectedTab.Name)
                 {
                     case "DDPage": // dd.dddd
-                        if (m_DDWest.Checked) m_dVal2 = -m_dVal2;
-                        return m_dVal2;
+                        return m_DDWest.Checked ? -m_dVal2 : m_dVal2;
 
 
                     case "DMPage": // dd° mm.mmmm'
