@@ -455,18 +455,20 @@ namespace BelveVik.WirelessDesigner
         {
             string myIcon = DefaultRadio.Icon;
             try {
-                RadioIcons.TryGetValue(rdo.Type, out myIcon);
+                string baseIcon;
+                if (!RadioIcons.TryGetValue(rdo.Type, out baseIcon))
+                    baseIcon = DefaultRadio.Icon;
                 if (IconSize == "Smallest")
                     {
-                        myIcon = GetRadioIconName(NetworkDocument.RadioIconSize.RadioIconSmallest, DefaultRadio.Icon);
+                        myIcon = GetRadioIconName(NetworkDocument.RadioIconSize.RadioIconSmallest, baseIcon);
                     }
                 else if (IconSize == "Smaller")
                     {
-                        myIcon = GetRadioIconName(NetworkDocument.RadioIconSize.RadioIconSmaller, DefaultRadio.Icon);
+                        myIcon = GetRadioIconName(NetworkDocument.RadioIconSize.RadioIconSmaller, baseIcon);
                     }
                 else
                     {
-                        myIcon = DefaultRadio.Icon;
+                        myIcon = baseIcon;
                     }
                 
                 if (RefreshView != null)
@@ -1377,11 +1379,11 @@ namespace BelveVik.WirelessDesigner
             {
                 ShowDetailBox = true;
             }
-            m_lightningProtection = bool.Parse(values.GetNamedItem("lightning_protection").Value);
-            // The OutdoorApplication setter also assigns m_lightningProtection. After this line,
-            // lightning protection equals the outdoor flag whatever the attribute on the previous
-            // line said.
+            bool lightningProtection = bool.Parse(values.GetNamedItem("lightning_protection").Value);
+            // The OutdoorApplication setter also assigns m_lightningProtection, so the saved
+            // value is restored after it.
             OutdoorApplication = bool.Parse(values.GetNamedItem("outdoor").Value);
+            m_lightningProtection = lightningProtection;
             // The field is set directly, so ScaleToDocChanged is not raised during load.
             m_scaleToDoc = bool.Parse(values.GetNamedItem("scale").Value);
 
@@ -1917,8 +1919,8 @@ namespace BelveVik.WirelessDesigner
             bool checkLink34Rule = secondLinkPartNumber.Contains("-IHW-") && !secondLinkPartNumber.Contains("RLX2") && !firstLinkPartNumber.Contains("RLX2") && !firstLinkPartNumber.Contains("-IH-") && !firstLinkPartNumber.Contains("-IHW-") && !firstLinkPartNumber.Contains("-IHA-") && !firstLinkPartNumber.Contains("-IHG-") && !firstLinkPartNumber.Contains("-ICN-") && !firstLinkPartNumber.Contains("ILX34-") && !firstLinkPartNumber.Contains("-IESC-");
             bool checkLink35Rule = firstLinkPartNumber.Contains("-IHG-") && !firstLinkPartNumber.Contains("RLX2") && !secondLinkPartNumber.Contains("RLX2") && !secondLinkPartNumber.Contains("-IH-") && !secondLinkPartNumber.Contains("-IHW-") && !secondLinkPartNumber.Contains("-IHG-") && !secondLinkPartNumber.Contains("-ICN-") && !secondLinkPartNumber.Contains("ILX34-") && !secondLinkPartNumber.Contains("-IESC-");
             bool checkLink36Rule = secondLinkPartNumber.Contains("-IHG-") && !secondLinkPartNumber.Contains("RLX2") && !firstLinkPartNumber.Contains("RLX2") && !firstLinkPartNumber.Contains("-IH-") && !firstLinkPartNumber.Contains("-IHW-") && !firstLinkPartNumber.Contains("-IHG-") && !firstLinkPartNumber.Contains("-ICN-") && !firstLinkPartNumber.Contains("ILX34-") && !firstLinkPartNumber.Contains("-IESC-");
-            bool checkLink37Rule = firstLinkPartNumber.Contains("-IHA-") && !secondLinkPartNumber.Contains("RLX2") && !secondLinkPartNumber.Contains("-IHW-") && secondLinkPartNumber.Contains("RLX2") && !secondLinkPartNumber.Contains("-IHA-") && !secondLinkPartNumber.Contains("-ICN-") && !secondLinkPartNumber.Contains("-IESC-");
-            bool checkLink38Rule = secondLinkPartNumber.Contains("-IHA-") && !firstLinkPartNumber.Contains("RLX2") && !firstLinkPartNumber.Contains("-IHW-") && firstLinkPartNumber.Contains("RLX2") && !firstLinkPartNumber.Contains("-IHA-") && !firstLinkPartNumber.Contains("-ICN-") && !firstLinkPartNumber.Contains("-IESC-");
+            bool checkLink37Rule = firstLinkPartNumber.Contains("-IHA-") && !firstLinkPartNumber.Contains("RLX2") && !secondLinkPartNumber.Contains("-IHW-") && secondLinkPartNumber.Contains("RLX2") && !secondLinkPartNumber.Contains("-IHA-") && !secondLinkPartNumber.Contains("-ICN-") && !secondLinkPartNumber.Contains("-IESC-");
+            bool checkLink38Rule = secondLinkPartNumber.Contains("-IHA-") && !secondLinkPartNumber.Contains("RLX2") && !firstLinkPartNumber.Contains("-IHW-") && firstLinkPartNumber.Contains("RLX2") && !firstLinkPartNumber.Contains("-IHA-") && !firstLinkPartNumber.Contains("-ICN-") && !firstLinkPartNumber.Contains("-IESC-");
             bool checkLink39Rule = firstLinkPartNumber.Contains("-IESC-") && !secondLinkPartNumber.Contains("-IH-") && secondLinkPartNumber.Contains("RLX2") && !secondLinkPartNumber.Contains("-IHW-") && !secondLinkPartNumber.Contains("-IHA-") && !secondLinkPartNumber.Contains("-IHG-") && !(secondLinkFamily == "RLXIB_IHN" && !secondLinkPartNumber.Contains("-ICN-"));
             bool checkLink40Rule = secondLinkPartNumber.Contains("-IESC-") && !firstLinkPartNumber.Contains("-IH-") && firstLinkPartNumber.Contains("RLX2") && !firstLinkPartNumber.Contains("-IHW-") && !firstLinkPartNumber.Contains("-IHA-") && !firstLinkPartNumber.Contains("-IHG-") && !(firstLinkFamily == "RLXIB_IHN" && !firstLinkPartNumber.Contains("-ICN-"));
             bool checkLink41Rule = firstLinkPartNumber.Contains("-IHN") && !firstLinkPartNumber.Contains("RLX2") && !secondLinkPartNumber.Contains("-IESC-") && !secondLinkPartNumber.Contains("ILX34-") && !(secondLinkFamily == "RLXIB_IHN");
@@ -2395,8 +2397,9 @@ namespace BelveVik.WirelessDesigner
 			first.Visited = true;
 			bool retVal = RecursiveTestCycle(first, second);
 			
-			// This walk starts with the Visited flags the ordinary-link walk left behind. Sites
-			// already reached over ordinary links are skipped when the 2N links are followed.
+			// The flags are cleared and first marked again, so the 2N walk starts clean.
+			ResetTraversal();
+			first.Visited = true;
 			bool retVal2N = RecursiveTestCycle2N(first, second);
 
 			// Clears Visited on every item, links included, so the next traversal starts clean.

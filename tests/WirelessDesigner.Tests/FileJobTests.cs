@@ -90,6 +90,22 @@ public class FileJobTests
         finally { Ui.Quit(app); }
     }
 
+    /// <summary>Job 2: a network opened from the command line keeps its lightning protection setting.</summary>
+    [Fact]
+    public void OpenKeepsLightningProtection()
+    {
+        // Cellular radios get no lightning protection, also outdoors.
+        string path = SavedNetwork("RLXIC-SV", "Cell.wdd");
+        WirelessDesignerApp app = Ui.StartApp(path);
+        try
+        {
+            NetworkDocument doc = Ui.Get<NetworkDocument>(app, "m_doc");
+            Assert.True(doc.OutdoorApplication);
+            Assert.False(doc.LightningProtection);
+        }
+        finally { Ui.Quit(app); }
+    }
+
     /// <summary>
     /// Job 6: File > Open loads the file; parts the catalogue no longer offers (RLX-IH-A has
     /// Utility 0) are listed in the report, by group.
