@@ -221,6 +221,7 @@ namespace BelveVik.WirelessDesigner {
       // grid
       this.m_linkGrid.Size = new System.Drawing.Size(808, 614);
       this.m_linkGrid.Location = new System.Drawing.Point(12, 12);
+      this.m_linkGrid.SelectionChanged += new System.EventHandler(this.OnSelectionChanged);
       this.Controls.Add(this.m_linkGrid);
 
       // current link label

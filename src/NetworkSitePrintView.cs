@@ -249,6 +249,7 @@ namespace BelveVik.WirelessDesigner
 			this.m_siteGrid.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
 			this.m_siteGrid.RowsDefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 			this.m_siteGrid.ShowEditingIcon = false;
+			this.m_siteGrid.SelectionChanged += new System.EventHandler(this.OnSelectionChanged);
 			// 
 			// RefColumn
 			// 

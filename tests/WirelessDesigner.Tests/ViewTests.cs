@@ -115,6 +115,19 @@ public class ViewTests
             object links = Ui.Get<object>(app, "m_linkDetailsView");
             Assert.Equal("Link 1 of 1", Ui.Get<Label>(links, "m_curLinkLabel").Text);
             Assert.Equal("South", Ui.Get<DataGridView>(links, "m_linkGrid").Rows[1].Cells[2].Value);
+
+            // Copy follows the cells selected in the details grids. Mono's grid does not raise
+            // SelectionChanged for a selection made in code, so the test raises it as a click does.
+            ToolStripMenuItem copy = Ui.Get<ToolStripMenuItem>(app, "m_copyItem");
+            foreach (DataGridView grid in new[] { Ui.Get<DataGridView>(links, "m_linkGrid"), Ui.Get<DataGridView>(sites, "m_siteGrid") })
+            {
+                grid.ClearSelection();
+                Ui.Call(grid, "OnSelectionChanged", EventArgs.Empty);
+                Assert.False(copy.Enabled);
+                grid.SelectAll();
+                Ui.Call(grid, "OnSelectionChanged", EventArgs.Empty);
+                Assert.True(copy.Enabled);
+            }
         }
         finally { Ui.Quit(app); }
     }
