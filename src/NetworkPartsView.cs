@@ -1408,16 +1408,16 @@ namespace BelveVik.WirelessDesigner
                         if (extCables.TryGetValue(tempPart.PartNumber, out firstRowEntry))
                         {
                             // Case where the cable being put in is a repeated ext cable
-                            tempRowEntry.quantity = firstRowEntry.quantity + 1;
+                            tempRowEntry.quantity = firstRowEntry.quantity + kvp.Value.quantity;
                         }
                         else
                         {
                             // Case where the cable being put in is a new ext cable
-                            tempRowEntry.quantity = 1;
+                            tempRowEntry.quantity = kvp.Value.quantity;
                         }
                         // Writing through the indexer adds or replaces the entry. Each moved misc
-                        // part number adds one to the cable quantity: an existing entry of 2
-                        // becomes 3, and a new one starts at 1.
+                        // part number adds its misc quantity to the cable quantity: an existing
+                        // entry of 2 with a misc quantity of 1 becomes 3.
                         extCables[tempPart.PartNumber] = tempRowEntry;
                     }
                     else
@@ -1426,12 +1426,12 @@ namespace BelveVik.WirelessDesigner
                         if (convCables.TryGetValue(tempPart.PartNumber, out firstRowEntry))
                         {
                             // Case where the cable being put in is a repeated ext cable
-                            tempRowEntry.quantity = firstRowEntry.quantity + 1;
+                            tempRowEntry.quantity = firstRowEntry.quantity + kvp.Value.quantity;
                         }
                         else
                         {
                             // Case where the cable being put in is a new ext cable
-                            tempRowEntry.quantity = 1;
+                            tempRowEntry.quantity = kvp.Value.quantity;
                         }
                         convCables[tempPart.PartNumber] = tempRowEntry;
                     }
