@@ -499,13 +499,22 @@ namespace BelveVik.WirelessDesigner
                     }
                 }
 
+                m_desiredDistanceLeft2N = Math.Round(
+                    Common.PhysicalValue.GetDistance(m_desiredDistanceLeft2N, this.PhysicalUnit, transition), 2);
+                m_desiredDistanceRight2N = Math.Round(
+                    Common.PhysicalValue.GetDistance(m_desiredDistanceRight2N, this.PhysicalUnit, transition), 2);
+
                 base.PhysicalUnit = transition;
 
                 if (m_hardware != null)
                 {
                     // Runs after the base unit is replaced, so every connection in the main tree
-                    // picks up the new length unit. The 2N tree is not visited here.
+                    // picks up the new length unit. The 2N tree is visited below.
                     m_hardware.TraverseConnections(new Component.ConnectionOperation(UpdateUnits));
+                }
+                if (m_hardware2N != null)
+                {
+                    m_hardware2N.TraverseConnections(new Component.ConnectionOperation(UpdateUnits));
                 }
             }
         }
@@ -2268,14 +2277,19 @@ namespace BelveVik.WirelessDesigner
         }
 
         /// <summary>
-        /// Only main-side links are returned as dependents to delete with the site. Links in
-        /// m_links2N are not included.
+        /// Main-side links and links in m_links2N are returned as dependents to delete with the
+        /// site.
         /// </summary>
         public override List<NetworkItem> Delete()
         {
             List<NetworkItem> dependents = new List<NetworkItem>();
 
             foreach (NetworkLink link in m_links)
+            {
+                dependents.Add(link);
+            }
+
+            foreach (NetworkLink link in m_links2N)
             {
                 dependents.Add(link);
             }
@@ -2412,7 +2426,7 @@ namespace BelveVik.WirelessDesigner
                     /* extra check to see if LP-25066 is being used in a 'F' configuration
                      * this is an exception because LP-25066 has 2 out connections
                      */
-                    if (connection.Output.Details.PartNumber == "LP-25066")
+                    if (connection.Output != null && connection.Output.Details.PartNumber == "LP-25066")
                     {
                         connection.Cables = null;
                     }
@@ -3121,9 +3135,9 @@ namespace BelveVik.WirelessDesigner
                 return false;
             }
 
-            // This mirror of the rule above does not check this side's part number for RLX2.
+            // This mirrors the rule above with the two sides swapped.
             if (other.Radio.Family.Contains("IHN") && (!other.Radio.PartNumber.Contains("RLX2")) && !other.Radio.PartNumber.Contains("ICN") &&
-                this.Radio.Family.Contains("RLX_IH") && (!this.Radio.PartNumber.Contains("IESC")))
+                this.Radio.Family.Contains("RLX_IH") && (!this.Radio.PartNumber.Contains("RLX2")) && (!this.Radio.PartNumber.Contains("IESC")))
             {
                 return false;
             }
@@ -3318,7 +3332,7 @@ namespace BelveVik.WirelessDesigner
             float emSize = float.Parse(VerifyNumberFormat(attributes.GetNamedItem("size").Value, docCulture), 
                 docCulture.NumberFormat);
             int fontSize = (int)emSize;
-            FontStyle style = (FontStyle)int.Parse(VerifyNumberFormat(fontSize.ToString(docCulture), docCulture),
+            FontStyle style = (FontStyle)int.Parse(VerifyNumberFormat(attributes.GetNamedItem("style").Value, docCulture),
                 docCulture.NumberFormat);
             GraphicsUnit gunit = (GraphicsUnit)Enum.Parse(typeof(GraphicsUnit), attributes.GetNamedItem("unit").Value);
             byte gdiCharSet = byte.Parse(attributes.GetNamedItem("char_set").Value, docCulture.NumberFormat);

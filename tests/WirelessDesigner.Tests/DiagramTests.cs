@@ -324,6 +324,24 @@ public class DiagramTests : IDisposable
         Assert.Equal(new NetworkItem[] { a }, m_doc.GetItems());
     }
 
+    /// <summary>Job 14 for IH2N sites: deleting one also removes the link on its second radio.</summary>
+    [Fact]
+    public void DeletingIH2NSiteRemovesTheLinkOfItsSecondRadio()
+    {
+        NewNetwork("RLX2-IH2N");
+        NetworkSite a = Site("A");
+        NetworkSite b = AddSite("B", Point.Add(Center(a), new Size(300, 0)));
+        Ui.AnswerNewLink("0.621");
+        Ui.Call(m_doc, "AddLink", b, 1, a, 3, Rectangle.Empty);
+        Assert.Single(a.Links2N);
+        Key(m_app, Keys.Control | Keys.D1);
+
+        Click(Center(a));
+        Key(m_view, Keys.Delete);
+        Assert.Equal(new NetworkItem[] { b }, m_doc.GetItems());
+        Assert.Empty(b.Links);
+    }
+
     /// <summary>
     /// Undo of a delete makes the deleted link again from the right edge of the site on the left
     /// to the left edge of the other, whatever points it had (DeleteItemAction with Edges).
