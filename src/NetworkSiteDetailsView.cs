@@ -78,6 +78,7 @@ namespace BelveVik.WirelessDesigner
             this.ClientSize = new System.Drawing.Size(832, 667);
             m_siteGrid.Size = new Size(808, 614);
             m_siteGrid.Location = new System.Drawing.Point(12, 12);
+            m_siteGrid.SelectionChanged += OnSelectionChanged;
 
             this.Controls.Add(m_siteGrid);
             this.Controls.Add(m_curSiteLabel);
@@ -133,7 +134,7 @@ namespace BelveVik.WirelessDesigner
             this.m_siteGrid.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
             this.m_siteGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.m_siteGrid.ShowEditingIcon = false;
-            this.m_siteGrid.MaximumSize = new System.Drawing.Size(200, 700);
+            this.m_siteGrid.MaximumSize = new System.Drawing.Size(0, 700);
 
             // CatColumn
             // 
