@@ -44,6 +44,7 @@ namespace BelveVik.WirelessDesigner
             if (CanUndo())
             {
                 Properties.Settings.Default.SiteImage = m_oldImage;
+                m_doc.SiteImage = m_oldImage;
                 // The icon size is taken from the image being restored, and then every icon is
                 // reloaded.
                 m_doc.IconSize = m_doc.GetIconSize(m_oldImage);
@@ -58,6 +59,7 @@ namespace BelveVik.WirelessDesigner
             if (CanRedo())
             {
                 Properties.Settings.Default.SiteImage = m_newImage;
+                m_doc.SiteImage = m_newImage;
                 m_doc.IconSize = m_doc.GetIconSize(m_newImage);
                 m_doc.ReloadAllIcons();
                 return base.Redo();
