@@ -190,11 +190,11 @@ namespace BelveVik.WirelessDesigner
             b.AppendLine("Part # = " + m_partNumber);
 
             // Bag entries print between the field-based lines, so Part #, Utility, Description and
-            // ID can each appear twice. A property stored with a null value makes
-            // item.Value.ToString() throw.
+            // ID can each appear twice. A property stored with a null value prints as an
+            // empty value.
             foreach (KeyValuePair<String, object> item in m_properties)
             {
-                b.AppendLine(item.Key + " = " + item.Value.ToString() + " ");
+                b.AppendLine(item.Key + " = " + item.Value + " ");
             }
 
             b.AppendLine("Utility = " + m_utility);
