@@ -237,7 +237,7 @@ namespace BelveVik.WirelessDesigner
 		{
 			try {
 				if (m_inputs [index].connection != null) {
-					m_inputs [index].connection.ClearInput ();
+					m_inputs [index].connection.ClearOutput ();
 					m_inputs [index].connection = null;
 				}
 			} catch (IndexOutOfRangeException) {
@@ -565,6 +565,9 @@ namespace BelveVik.WirelessDesigner
 				throw new ActiveCompMissException ("No ActiveComponent exists!");
 			else {
 				for (int inputN = 0; inputN < m_inputs.Length; inputN++) {
+					if (m_inputs [inputN].connection == null)
+						continue;
+
 					connComp = m_inputs [inputN].connection.Input;
 
 					index = inputN;
