@@ -139,6 +139,7 @@ namespace BelveVik.WirelessDesigner
 			if (button != null)
 			{
 				m_buttons.Remove(button);
+				this.Controls.Remove(button);
 			}
 		}
 		/// <summary>
