@@ -194,7 +194,7 @@ namespace BelveVik.WirelessDesigner
                         m_scale.Checked = m_docRef.ScaleToDoc;
 
                         // This range limits both antenna selectors to the band loaded from the
-                        // document.
+                        // document, until another radio or band is chosen.
                         m_range = m_radio.GetBand(m_docRef.DefaultRadioBand).frequencyRange;
                     }
                     else
@@ -331,6 +331,7 @@ namespace BelveVik.WirelessDesigner
                 // band index is selected.
                 this.InitBands();
                 m_defaultBand.SelectedIndex = dlg.BandSetting;
+                m_range = m_radio.GetBand(dlg.BandSetting).frequencyRange;
 
                 m_powLev = dlg.PowerLevel;
             }
@@ -550,9 +551,9 @@ namespace BelveVik.WirelessDesigner
         {
             // Matching is by substring, so any part number containing one of these strings counts.
             // Only these radios allow a conversion length of 0.
-            if (m_docRef.DefaultRadio.PartNumber.Contains("IHW-66") ||     
-                m_docRef.DefaultRadio.PartNumber.Contains("IH2N-W") ||
-                m_docRef.DefaultRadio.PartNumber.Contains("IHN-W"))
+            if (m_radio.PartNumber.Contains("IHW-66") ||     
+                m_radio.PartNumber.Contains("IH2N-W") ||
+                m_radio.PartNumber.Contains("IHN-W"))
             {
                 return false;
             }
@@ -618,8 +619,8 @@ namespace BelveVik.WirelessDesigner
         {
             try
             {
-                //open the key in write mode, a rights issue might occur
-                RegistryKey theKey = parentKey.OpenSubKey(subKey, true);
+                //open the key in read mode
+                RegistryKey theKey = parentKey.OpenSubKey(subKey, false);
                 if (theKey != null)
                 {
                     object v = theKey.GetValue(valueName);

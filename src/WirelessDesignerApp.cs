@@ -2327,9 +2327,9 @@ namespace BelveVik.WirelessDesigner
         {
             try
             {
-                // The key is opened writable because a missing value may have to be created. If
-                // opening or creating it throws, the result is false and the user is not asked.
-                RegistryKey key = parentKey.OpenSubKey(subKey, true);
+                // An existing key is only read, so it is opened read-only. If opening or creating
+                // it throws, the result is false and the user is not asked.
+                RegistryKey key = parentKey.OpenSubKey(subKey, false);
 
                 //Check if key exist
                 if (key == null)
