@@ -595,7 +595,8 @@ namespace BelveVik.WirelessDesigner
             conv.SizeMode = PictureBoxSizeMode.AutoSize;
             conv.TabStop = false;
             conv.Location = EXT_LOCATION;
-            conv.Click += OnChangeExtensionCable1;
+            if (isFirstCable)
+                conv.Click += OnChangeExtensionCable1;
 
             // With an N_M_PLUG output and a zero distance, a valid chain is drawn as a direct
             // adapter at the adapter position instead of a cable.
@@ -643,7 +644,8 @@ namespace BelveVik.WirelessDesigner
             conv.SizeMode = PictureBoxSizeMode.AutoSize;
             conv.TabStop = false;
             conv.Location = EXT_LOCATION;
-            conv.Click += OnChangeConversionCable1;
+            if (isFirstCable)
+                conv.Click += OnChangeConversionCable1;
 
             if (m_siteRadio.GetOutputConnector(0).Code == N_M_PLUG && m_distanceVals[index] == 0)
             {
