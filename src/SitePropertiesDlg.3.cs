@@ -129,7 +129,8 @@ namespace BelveVik.WirelessDesigner
             adapPicture.Name = "ZLCable";
             adapPicture.SizeMode = PictureBoxSizeMode.AutoSize;
             adapPicture.TabStop = false; // Remove from tab order
-            adapPicture.Click += new EventHandler(this.OnChangeExtensionCable1);
+            if (isOne)
+                adapPicture.Click += new EventHandler(this.OnChangeExtensionCable1);
             // Location and image follow the same three cases and must stay paired: a valid part
             // with zero extension Length is standard, a valid part with a positive Length is
             // extended, and an invalid part uses the invalid extended image whatever its Length.
@@ -164,7 +165,8 @@ namespace BelveVik.WirelessDesigner
             lpPicture.TabStop = false; // Remove from tab order
             lpPicture.Location = LP_PLUG_LOCATION; 
             lpPicture.Image = Properties.Resources.LP_Plug;
-            lpPicture.Click += new EventHandler(this.OnChangeLightning1);
+            if (isOne)
+                lpPicture.Click += new EventHandler(this.OnChangeLightning1);
             if (!isOne)
             {
                 // The mirror uses whichever X was picked above, so all three placements flip
