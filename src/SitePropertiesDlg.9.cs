@@ -1103,6 +1103,9 @@ namespace BelveVik.WirelessDesigner
 				PigTailAdjustmentMIMO();
 				return;
 			}
+			// Antennas behind a splitter hang off its outputs, not off radio output k or LP k.
+			if (HasSplitter())
+				return;
 			// For each antenna, we need to see how many cables are needed in between each antenna, and see if
 			// there is a support pigtail that is valid for the cables needed in the middle.
 			for (int k = 0; k < m_siteAntennas.Length; ++k)
@@ -1142,7 +1145,7 @@ namespace BelveVik.WirelessDesigner
                         }
                         else
                         {
-                            antPort2 = m_siteRadio.GetOutputConnector(0);
+                            antPort2 = m_siteRadio.GetOutputConnector(k);
                         }
                         // Stop checking once the ports can't be joined directly.
                         if (antPort1.Fit(antPort2) == false)
@@ -1165,7 +1168,7 @@ namespace BelveVik.WirelessDesigner
                             }
                             else
                             {
-                                m_siteRadio.JoinOutput(0, startAntConn);
+                                m_siteRadio.JoinOutput(k, startAntConn);
                             }
                             // recalc cable count after setting max cable to 0 and updating
                             // this will allow for stable third antenna tab

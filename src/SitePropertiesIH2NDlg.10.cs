@@ -254,7 +254,7 @@ namespace BelveVik.WirelessDesigner
                         }
                         else
                         {
-                            rConnector = m_siteRadio.GetOutputConnector(0);
+                            rConnector = m_siteRadio.GetOutputConnector(i);
                         }
 
                         if (!aConnector.Fit(rConnector))
@@ -284,7 +284,7 @@ namespace BelveVik.WirelessDesigner
                             }
                             else
                             {
-                                m_siteRadio.JoinOutput(0, conn);
+                                m_siteRadio.JoinOutput(i, conn);
                             }
 
                             if (conn.Valid && conn.Cables == null)
@@ -420,7 +420,7 @@ namespace BelveVik.WirelessDesigner
                         }
                         else
                         {
-                            rConnector = m_siteRadio2N.GetOutputConnector(0);
+                            rConnector = m_siteRadio2N.GetOutputConnector(i);
                         }
 
                         if (!aConnector.Fit(rConnector))
@@ -442,7 +442,7 @@ namespace BelveVik.WirelessDesigner
                             }
                             else
                             {
-                                m_siteRadio2N.JoinOutput(0, conn);
+                                m_siteRadio2N.JoinOutput(i, conn);
                             }
 
                             if (conn.Valid && conn.Cables == null)
