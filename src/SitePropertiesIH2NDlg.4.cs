@@ -283,12 +283,12 @@ namespace BelveVik.WirelessDesigner
 						// radio 1's.
 						if (DialogResult.Yes == MessageBox.Show(PWDStringTable.SitePropDlg_ConfirmDual, PWDStringTable.SitePropDlg_ConfirmDualCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 						{
-							Array.Resize(ref m_siteAntennas2N, 1);
-							m_siteAntennas2N[0] = new PassiveComponent(comp.Details);
 							if (m_siteAntennas2N.Length == 3)
 								OnAnt2CClose();
 							if (m_siteAntennas2N.Length == 2)
 								OnAnt2BClose();
+							Array.Resize(ref m_siteAntennas2N, 1);
+							m_siteAntennas2N[0] = new PassiveComponent(comp.Details);
 							m_antennaPictureBox2A.Hide();
 							m_dualAntLabel.Show();
 
@@ -357,12 +357,12 @@ namespace BelveVik.WirelessDesigner
 
 						if (DialogResult.Yes == MessageBox.Show(PWDStringTable.SitePropDlg_ConfirmDual, PWDStringTable.SitePropDlg_ConfirmDualCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 						{
-							Array.Resize(ref m_siteAntennas, 1);
-							m_siteAntennas[0] = comp;
 							if (m_siteAntennas.Length == 3)
 								OnAntC1Close();
 							if (m_siteAntennas.Length == 2)
 								OnAntB1Close();
+							Array.Resize(ref m_siteAntennas, 1);
+							m_siteAntennas[0] = new PassiveComponent(comp.Details);
 							m_antennaPictureBox2A.Hide();
 							m_dualAntLabel.Show();
 							RefreshIHNConnections();
@@ -391,7 +391,7 @@ namespace BelveVik.WirelessDesigner
 				if (((Antenna)m_siteAntennas2N[index].Details).Type.Contains("Dual") &&
 					!((Antenna)comp.Details).Type.Contains("Dual"))
 				{
-					m_siteAntennas[index] = comp;
+					m_siteAntennas[index] = new PassiveComponent(comp.Details);
 					RefreshIHNConnections();
 					m_antennaPictureBox2A.Show();
 					m_dualAntLabel.Hide();
@@ -898,7 +898,7 @@ namespace BelveVik.WirelessDesigner
 		{
 			if (index != 0) // if index is 0 return
 			{
-				if ((m_docRef.LightningProtection) && HasMIMO() && m_siteLPs2N[index] == null) // if lightning protection is on and if site has MIMO Port Antenna in it AND Index port is empty then copy port 0 LP
+				if ((m_docRef.LightningProtection) && HasMIMO2N() && m_siteLPs2N[index] == null) // if lightning protection is on and if site has MIMO Port Antenna in it AND Index port is empty then copy port 0 LP
 				{
 					if (m_siteLPs2N[0] != null)
 						m_siteLPs2N[index] = m_siteLPs2N[0];
