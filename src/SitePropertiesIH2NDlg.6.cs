@@ -141,7 +141,6 @@ namespace BelveVik.WirelessDesigner
 				// With a lightning protector, the cable is also drawn as a left half (extension
 				// side), a jack and a right half (conversion side), each wired to its own handler.
 				if ( HasLP2N(0) ) {
-					pcableBBottom.Click += new EventHandler(OnChangeConversionCable2B);
 					// Lightning Protector Jack on Cable B
 					PictureBox pLightningProtectorB = new PictureBox();
 					pLightningProtectorB.SizeMode = PictureBoxSizeMode.AutoSize;
@@ -270,7 +269,6 @@ namespace BelveVik.WirelessDesigner
 					new Point(Width - (pcableCBottom.Width + CABLE_C_BOTTOM_LOCATION.X - 2),
 						CABLE_C_BOTTOM_LOCATION.Y);
 				if ( HasLP2N(0) ){
-					pcableCBottom.Click += new EventHandler(OnChangeConversionCable2C);
 					// Lightning Protector Jack on Cable C
 					PictureBox pLightningProtector2C = new PictureBox();
 					pLightningProtector2C.Image = BelveVik.WirelessDesigner.Properties.Resources.LP_Jack;
@@ -343,7 +341,6 @@ namespace BelveVik.WirelessDesigner
 			// therefore also turns A's halves invalid, while A's top and bottom images were fixed
 			// earlier.
 			if (HasLP2N(0)) {
-				pcableABottom.Click += new EventHandler(OnChangeConversionCable2A);
 				// Lightning Protector Jack on Cable A
 				PictureBox pLightningProtectorA = new PictureBox();
 				pLightningProtectorA.SizeMode = PictureBoxSizeMode.AutoSize;
@@ -411,7 +408,7 @@ namespace BelveVik.WirelessDesigner
 			else
 			{
 				// Cable (a - alone)
-				if ((m_siteConCables.Length == 0) || (m_siteConCables2N[0] == null))
+				if ((m_siteConCables2N.Length == 0) || (m_siteConCables2N[0] == null))
 				{
 					var pCableA = new PictureBox();
 					if (valid)
