@@ -149,7 +149,6 @@ namespace BelveVik.WirelessDesigner
                 Controls.Add(cableBottomB);
                 if (HasLP2N(0))
                 {
-                    cableBottomB.Click += OnChangeConversionCable2B;
                     #region Lighteing B
                     var lightingProtectorB2 = new PictureBox();
                     lightingProtectorB2.SizeMode = PictureBoxSizeMode.AutoSize;
@@ -255,7 +254,6 @@ namespace BelveVik.WirelessDesigner
                 cableBottomC.BringToFront();
                 if (HasLP2N(0))
                 {
-                    cableBottomC.Click += OnChangeConversionCable2C;
                     #region LP top C
                     var lightingProtectorC2 = new PictureBox();
                     lightingProtectorC2.SizeMode = PictureBoxSizeMode.AutoSize;
@@ -304,7 +302,6 @@ namespace BelveVik.WirelessDesigner
             // reflects their top connections.
             if (HasLP2N(0))
             {
-                cableBottom.Click += OnChangeConversionCable2A;
                 #region 2A lp
                 var lightingProtectorA2 = new PictureBox();
                 lightingProtectorA2.SizeMode = PictureBoxSizeMode.AutoSize;
