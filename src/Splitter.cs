@@ -189,7 +189,8 @@ namespace BelveVik.WirelessDesigner
                 PartNumber = this.PartNumber,
                 Picture = this.Picture,
                 Utility = this.Utility,
-                m_frequency = this.m_frequency
+                m_frequency = this.m_frequency,
+                m_loss = this.m_loss
             };
             return split;
         }
