@@ -102,6 +102,8 @@ namespace BelveVik.WirelessDesigner
 		{
 			if (Writable)
 			{
+				m_IDLookup.Clear();
+				m_partNumLookup.Clear();
 				foreach (Part part in m_partList)
 				{
 					m_IDLookup.Add(part.ID, part);
@@ -622,9 +624,9 @@ namespace BelveVik.WirelessDesigner
 			{
 				foreach (Part item in m_partList)
 				{
-					// The object overload compares references, not values. A boxed number or a
-					// different string instance does not match; the string overload compares text.
-					if (item.GetValue(property) == value)
+					// The object overload compares values with Equals, so a boxed number or a
+					// different string instance with equal content matches.
+					if (object.Equals(item.GetValue(property), value))
 					{
 						return item;
 					}
@@ -634,7 +636,7 @@ namespace BelveVik.WirelessDesigner
 			{
 				foreach (Part item in m_IDLookup.Values)
 				{
-					if (item.GetValue(property) == value)
+					if (object.Equals(item.GetValue(property), value))
 					{
 						return item;
 					}
