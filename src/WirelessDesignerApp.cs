@@ -668,9 +668,10 @@ namespace BelveVik.WirelessDesigner
                 catch (System.IO.IOException)
                 {
                     // Retry loops back and shows the Save As dialog again. Cancel leaves the loop
-                    // with the dialog's OK result.
+                    // with a Cancel result.
                     if (MessageBox.Show(this, PWDStringTable.Main_IOSaveFail, PWDStringTable.Save_Failed, MessageBoxButtons.RetryCancel, MessageBoxIcon.Exclamation) == DialogResult.Cancel)
                     {
+                        result = DialogResult.Cancel;
                         break;
                     }
                     continue;
@@ -678,6 +679,7 @@ namespace BelveVik.WirelessDesigner
                 catch (Exception e)
                 {
                     MessageBox.Show(this, PWDStringTable.ErrorMsg + e.Message, PWDStringTable.Save_Failed, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    result = DialogResult.Cancel;
                 }
                 // Any outcome other than an IO retry ends the loop after one pass.
                 break;
@@ -2040,14 +2042,14 @@ namespace BelveVik.WirelessDesigner
                     break;
 
                 case Keys.S:
-                    if ((keyData & Keys.Modifiers) == Keys.Control)
+                    if ((keyData & Keys.Modifiers) == Keys.Control && m_openDoc)
                     {
                         this.Save();
                     }
                     break;
                 
                 case Keys.P:
-                    if ((keyData & Keys.Modifiers) == Keys.Control)
+                    if ((keyData & Keys.Modifiers) == Keys.Control && m_openDoc)
                     {
                         this.OnPrint(this, null);
                     }
@@ -2063,7 +2065,7 @@ namespace BelveVik.WirelessDesigner
                     break;
 
                 case Keys.D1:
-                    if ((keyData & Keys.Modifiers) == Keys.Control)
+                    if ((keyData & Keys.Modifiers) == Keys.Control && m_openDoc)
                     {
                         this.OnPickTool(this, null);
                     }
@@ -2074,14 +2076,14 @@ namespace BelveVik.WirelessDesigner
                 default: break;
 
                 case Keys.D2:
-                    if ((keyData & Keys.Modifiers) == Keys.Control)
+                    if ((keyData & Keys.Modifiers) == Keys.Control && m_openDoc)
                     {
                         this.OnSiteTool(this, null);
                     }
                     break;
 
                 case Keys.D3:
-                    if ((keyData & Keys.Modifiers) == Keys.Control)
+                    if ((keyData & Keys.Modifiers) == Keys.Control && m_openDoc)
                     {
                         this.OnLinkTool(this, null);
                     }

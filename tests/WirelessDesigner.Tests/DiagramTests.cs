@@ -133,6 +133,11 @@ public class DiagramTests : IDisposable
         Assert.Equal(ToolType.SITE, m_view.Tool);
         Assert.True(Ui.Get<ToolStripButton>(m_app, "m_siteTool").Checked);
         Assert.False(Ui.Get<ToolStripButton>(m_app, "m_linkTool").Checked);
+
+        // With the network closed there is no diagram, and the tool keys do nothing.
+        Ui.Click(m_app, "m_closeItem");
+        Key(m_app, Keys.Control | Keys.D2);
+        Assert.Null(Ui.Get<NetworkDiagramView>(m_app, "m_diagramView"));
     }
 
     /// <summary>Job 11: a site tool click and the context menu's Add Site add a site centred where clicked.</summary>
