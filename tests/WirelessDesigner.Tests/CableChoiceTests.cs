@@ -31,7 +31,7 @@ public class CableChoiceTests
     }
 
     /// <summary>
-    /// Issue 15: a site whose antenna is moved to 60 ft in its dialog gets the one extension cable
+    /// Job 15: a site whose antenna is moved to 60 ft in its dialog gets the one extension cable
     /// that reaches, the 100 ft one, as the connection's single-cable request picks it.
     /// </summary>
     [Fact]

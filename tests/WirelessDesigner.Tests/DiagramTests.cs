@@ -109,7 +109,7 @@ public class DiagramTests : IDisposable
     }
 
     /// <summary>
-    /// Job 10 and issue 9: the tools are chosen by the toolbox, Ctrl+1/2/3 and the diagram's
+    /// Job 10: the tools are chosen by the toolbox, Ctrl+1/2/3 and the diagram's
     /// context menu, each showing in the others, and the site and link tools set their cursors.
     /// </summary>
     [Fact]
@@ -199,7 +199,7 @@ public class DiagramTests : IDisposable
     }
 
     /// <summary>
-    /// Issues 11 and 15: a new network of each radio type the wizard offers gets a second site
+    /// Jobs 5 and 12: a new network of each radio type the wizard offers gets a second site
     /// whose dialog opens and closes with OK (its warnings answered Yes), linked 1 km away with a
     /// good signal (Wireless IO and the client link to an 802.11 access point), or the message of
     /// the link rule that forbids the pair.

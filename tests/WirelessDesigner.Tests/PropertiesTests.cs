@@ -110,7 +110,7 @@ public class PropertiesTests
     }
 
     /// <summary>
-    /// Job 15 (issue 7): the site dialog of each kind of radio opens from the diagram with the
+    /// Job 15: the site dialog of each kind of radio opens from the diagram with the
     /// radio, antenna and lightning protector of its chain on its buttons and the chain drawn;
     /// Reset after a new name and distance shows the old distance again, and OK then leaves the
     /// site as it was (the dialog has no Cancel).
@@ -158,7 +158,7 @@ public class PropertiesTests
     }
 
     /// <summary>
-    /// Job 15 (issue 15): an IHN and an IHN-W site open in MIMO mode and offer MIMO and
+    /// Job 15: an IHN and an IHN-W site open in MIMO mode and offer MIMO and
     /// Independent; Reset asks only its question, and Independent with the MIMO antenna gives the
     /// one message of that rule and stays MIMO.
     /// </summary>
@@ -195,7 +195,7 @@ public class PropertiesTests
     }
 
     /// <summary>
-    /// Issue 5: from the site properties the user changes the antenna (AntennaSelectorDlg) and the
+    /// Job 15: from the site properties the user changes the antenna (AntennaSelectorDlg) and the
     /// conversion cable (CableSelectorDlg); the site's chain and the link's signal change.
     /// </summary>
     [Fact]
@@ -228,7 +228,7 @@ public class PropertiesTests
     }
 
     /// <summary>
-    /// Job 28 (issue 5): Settings' default cabled and direct antennas (AntennaSelectorDlg) and
+    /// Job 28: Settings' default cabled and direct antennas (AntennaSelectorDlg) and
     /// lightning protection (LPSelectorDlg) are used by the next new sites.
     /// </summary>
     [Fact]
@@ -267,7 +267,7 @@ public class PropertiesTests
     }
 
     /// <summary>
-    /// Job 16 (issues 5 and 16): the link dialog opens from the diagram with its signal bar at the
+    /// Job 16: the link dialog opens from the diagram with its signal bar at the
     /// link's signal; a new distance refreshed by its button shows each site's own signal; a new
     /// distance, data rate and channel bonding are applied by OK.
     /// </summary>
@@ -317,7 +317,7 @@ public class PropertiesTests
     }
 
     /// <summary>
-    /// Issues 5 and 7: the mistakes the dialogs check for give their messages: a distance that
+    /// Jobs 15 and 16: the mistakes the dialogs check for give their messages: a distance that
     /// is not a number, OK with no antenna or no cable chosen, a link without a distance.
     /// </summary>
     [Fact]
@@ -364,7 +364,7 @@ public class PropertiesTests
     }
 
     /// <summary>
-    /// Job 15 (issue 16): the site dialog keeps a splitter's antennas when it opens again; once
+    /// Job 15: the site dialog keeps a splitter's antennas when it opens again; once
     /// the splitter is removed it has one antenna per radio output, so Diversity gives the linked
     /// site two antennas and Single one.
     /// </summary>

@@ -6,7 +6,7 @@ using Xunit;
 public class SitePropertiesDlgTests
 {
     /// <summary>
-    /// Job 15 (issue 7): the properties of a site with a plain radio, opened from the diagram;
+    /// Job 15: the properties of a site with a plain radio, opened from the diagram;
     /// OK applies the name, distance, location, power, enclosure and splitter the user changed,
     /// and one Undo takes the name, distance and location back.
     /// </summary>
