@@ -245,8 +245,8 @@ namespace BelveVik.WirelessDesigner
                     Band band = new Band();
                     band.ID = uint.Parse(node["BandID"].InnerText, XMLBaseCulture.NumberFormat);
                     band.radioID = uint.Parse(node["RadioID"].InnerText, XMLBaseCulture.NumberFormat);
-                    double frequencyHigh = double.Parse(node["FrequencyLow"].InnerText, XMLBaseCulture.NumberFormat);
-                    double frequencyLow = double.Parse(node["FrequencyHigh"].InnerText, XMLBaseCulture.NumberFormat);
+                    double frequencyHigh = double.Parse(node["FrequencyHigh"].InnerText, XMLBaseCulture.NumberFormat);
+                    double frequencyLow = double.Parse(node["FrequencyLow"].InnerText, XMLBaseCulture.NumberFormat);
                     band.frequencyRange = new FrequencyRange(frequencyHigh, frequencyLow);
 
                     // Power holds one value per level, separated by semicolons.
