@@ -678,7 +678,6 @@ namespace BelveVik.WirelessDesigner
             if (currCables.Length == 1)
             {
                 newCables.Add(OrientNewCable(0, currCables[0]));
-                m_length.Value = PhysicalValue.GetDistance(currCables[0].Length, Cable.DEFAULT_CABLE_UNITS, m_length.UnitDetails);
             }
             else
             {
@@ -690,8 +689,6 @@ namespace BelveVik.WirelessDesigner
                 newCables.Add(OrientNewCable(input, currCables[1].Connector1, currCables[0]));
                 newCables.Add(OrientNewCable(currCables[0].Connector2, output, currCables[1]));
 
-                m_length.Value = PhysicalValue.GetDistance(currCables[0].Length, Cable.DEFAULT_CABLE_UNITS, m_length.UnitDetails)
-                    + PhysicalValue.GetDistance(currCables[1].Length, Cable.DEFAULT_CABLE_UNITS, m_length.UnitDetails);
                 m_cables = newCables;
             }
 
@@ -702,6 +699,7 @@ namespace BelveVik.WirelessDesigner
                 return false;
             }
             m_cables = newCables;
+            m_length.Value = TotalDistance();
 
             if (!this.Valid)
             {
