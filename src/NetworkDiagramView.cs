@@ -759,7 +759,7 @@ namespace BelveVik.WirelessDesigner
                                 if (linkFound)
                                     break;
                             }
-                            else
+                            else if (item != m_originSite)
                             {
                                 CalculateGUFromSite(item as NetworkSite);
                                 break;
@@ -831,9 +831,9 @@ namespace BelveVik.WirelessDesigner
         /// </summary>
         private void PlaceSite(NetworkSite site)
         {
-            // The first site placed becomes the origin and does not move. Every later site is
+            // The first site placed becomes the origin and does not move. Every other site is
             // positioned relative to it.
-            if (m_originSite == null)
+            if (m_originSite == null || m_originSite == site)
             {
                 m_originSite = site;
                 return;
@@ -1991,11 +1991,11 @@ namespace BelveVik.WirelessDesigner
                             }
                             else
                             {
-                                // Editing the origin places every site again against it. The
-                                // origin itself gets a zero offset.
+                                // Editing the origin places every positioned site again against
+                                // it. The origin itself gets a zero offset.
                                 foreach (NetworkItem item in m_doc.GetItems())
                                 {
-                                    if (item is NetworkSite)
+                                    if (item is NetworkSite && item.HasGlobalPosition)
                                     {
                                         this.PlaceSite(item as NetworkSite);
                                     }
@@ -2216,6 +2216,13 @@ namespace BelveVik.WirelessDesigner
                 newModification.Height -= iter2.Current.Y;
                 act.SetMove(iter.Current, newModification);
                 m_doc.SubmitAction(act);
+            }
+            // The items outside the selection were shifted too, and that shift joins the same
+            // undo step.
+            foreach (NetworkItem item in m_doc.GetItems())
+            {
+                if (!offSet.IsEmpty && !m_selectedItems.Contains(item))
+                    m_doc.SubmitAction(new MoveAction(item, offSet));
             }
             m_originalPositions.Clear();
             m_doc.StopAndSubmitAsGroup();
@@ -2706,7 +2713,7 @@ namespace BelveVik.WirelessDesigner
         /// <summary>
         /// In a scale-to-doc drag, each selected site brings every site and link reachable from it.
         /// If any of them has a global position, every other positioned site and its network joins
-        /// too, so their geographic layout moves as one. All visited marks are cleared in the
+        /// too, so their geographic layout moves as one. All visited marks are cleared after the
         /// second loop.
         /// </summary>
         private void AddConnectedItems()
@@ -2745,6 +2752,10 @@ namespace BelveVik.WirelessDesigner
                             site, out GPSite));
                     }
                 }
+            }
+            // Cleared only now: a later site's walk can mark items met earlier in the loop.
+            foreach (NetworkItem item in m_doc.GetItems())
+            {
                 item.Visited = false;
             }
             foreach (NetworkItem item in itemsToAdd)

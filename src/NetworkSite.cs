@@ -3322,6 +3322,18 @@ namespace BelveVik.WirelessDesigner
                 m_useEnclosure = false;
             }
 
+            // The 2N distances are written only for sites with a 2N tree.
+            XmlNode distanceLeft2N = attributes.GetNamedItem("distanceLeft2N");
+            if (distanceLeft2N != null)
+            {
+                m_desiredDistanceLeft2N = double.Parse(VerifyNumberFormat(distanceLeft2N.Value, docCulture), docCulture.NumberFormat);
+            }
+            XmlNode distanceRight2N = attributes.GetNamedItem("distanceRight2N");
+            if (distanceRight2N != null)
+            {
+                m_desiredDistanceRight2N = double.Parse(VerifyNumberFormat(distanceRight2N.Value, docCulture), docCulture.NumberFormat);
+            }
+
             attributes = node.SelectSingleNode("child::Font").Attributes;
 
             string fontFamily = attributes.GetNamedItem("font_family").Value;
@@ -3557,6 +3569,11 @@ namespace BelveVik.WirelessDesigner
             writer.WriteAttributeString("primary_first", m_primaryAntFirst.ToString());
             writer.WriteAttributeString("useAntennaPigTail", m_useAntennaPigTail.ToString());
             writer.WriteAttributeString("useEnclosure", m_useEnclosure.ToString());
+            if (m_hardware2N != null)
+            {
+                writer.WriteAttributeString("distanceLeft2N", m_desiredDistanceLeft2N.ToString(DocCulture.NumberFormat));
+                writer.WriteAttributeString("distanceRight2N", m_desiredDistanceRight2N.ToString(DocCulture.NumberFormat));
+            }
 
             writer.WriteStartElement("Font");
             writer.WriteAttributeString("font_family", m_font.FontFamily.Name);

@@ -559,12 +559,12 @@ namespace BelveVik.WirelessDesigner
 			Component connComp = null;
 
 			// Only the port at index is checked for a connection. The loss and the upstream
-			// component then come from the first port, counting from 0, whose connection has an
-			// upstream component.
+			// component then come from the first port, counting from index, whose connection has
+			// an upstream component.
 			if (m_inputs [index].connection == null)
 				throw new ActiveCompMissException ("No ActiveComponent exists!");
 			else {
-				for (int inputN = 0; inputN < m_inputs.Length; inputN++) {
+				for (int inputN = index; inputN < m_inputs.Length; inputN++) {
 					if (m_inputs [inputN].connection == null)
 						continue;
 

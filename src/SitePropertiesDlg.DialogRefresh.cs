@@ -205,6 +205,7 @@ namespace BelveVik.WirelessDesigner
                 m_distanceVals = m_distanceVals.Extend<double>(1, m_distanceVals[0]);
                 Connection conn;
                 PassiveComponent newAntenna; // Need an antenna possibility
+                PhysicalValue convLength = m_docRef.DefaultConversionLength;
                 // A direct antenna is chosen when the copied distance is zero or less, or at most
                 // 5 for radios whose part number contains "RLXIC" or "ICX30-HWC"; every other
                 // distance gets the document's default cabled antenna.
@@ -212,9 +213,9 @@ namespace BelveVik.WirelessDesigner
                      m_siteRadio.Details.PartNumber.Contains("ICX30-HWC"))))) // Special case for direct antennas. 
                          {
                     newAntenna = new PassiveComponent((PassivePart)m_docRef.DefaultDirectAntenna);
-                    // This writes the document-wide default, so the zero length outlives this call
-                    // and is what connB picks up as its length below.
-                    m_docRef.DefaultConversionLength = new PhysicalValue(0.0, PhysicalValue.FEET); // No discrepency allowed  
+                    // The zero length is for this antenna's conversion cable (connB below) alone;
+                    // the document's default stays.
+                    convLength = new PhysicalValue(0.0, PhysicalValue.FEET); // No discrepency allowed  
                 }
                 else
                 {
@@ -244,7 +245,7 @@ namespace BelveVik.WirelessDesigner
                     connB.Type = HardwareComponent.CONVERSION_CABLE;
                     connB.LengthUnits = m_docRef.Units.unit;
                     connB.SuspendUpdates();
-                    connB.Length = m_docRef.DefaultConversionLength;
+                    connB.Length = convLength;
                     connB.DesiredMaxCableCount = 1;
                     connB.ResumeUpdates();
                     newLP.JoinInput(connB);

@@ -435,6 +435,53 @@ public class DiagramTests : IDisposable
         Assert.Contains("RLX-IHW-A\t3\t", Clipboard.GetText());
     }
 
+    /// <summary>
+    /// Job 28's scale to document on the diagram: the origin alone gives no scale; a drag moves a
+    /// site with the sites linked to it each time; a new position of the origin places the other
+    /// positioned sites again and leaves a site without one where it is.
+    /// </summary>
+    [Fact]
+    public void ScaleToDocumentPlacesPositionedSites()
+    {
+        NewNetwork();
+        NetworkSite a = Site("A");
+        a.SitePosition = new GlobalPosition(60, 10);
+        m_doc.ScaleToDoc = true;
+        m_doc.ScaleToDoc = false;
+        m_doc.ScaleToDoc = true;
+        Assert.False(m_view.IsGraphicsUnit);
+
+        m_doc.ScaleToDoc = false;
+        NetworkSite b = AddSite("B", Point.Add(Center(a), new Size(200, 0)));
+        NetworkSite c = AddSite("C", Point.Add(Center(a), new Size(400, 0)));
+        NetworkSite d = AddSite("D", Point.Add(Center(a), new Size(0, 200)));
+        Link(b, 1, c, 0);
+        c.SitePosition = new GlobalPosition(60.002, 10.004);
+        m_doc.ScaleToDoc = true;
+        Assert.True(m_view.IsGraphicsUnit);
+
+        Key(m_app, Keys.Control | Keys.D1);
+        Drag(Center(a), Point.Add(Center(a), new Size(0, 20)));
+        Point cAt = c.Position;
+        Click(new Point(20, 20));
+        Drag(Center(b), Point.Add(Center(b), new Size(0, 20)));
+        Assert.Equal(Point.Add(cAt, new Size(0, 20)), c.Position);
+
+        Size dFromA = new Size(d.X - a.X, d.Y - a.Y);
+        PropertiesTests.EditSite(m_app, a, dlg =>
+        {
+            Ui.Next<LocationDlg>(l =>
+            {
+                l.Latitude = 60.001;
+                Ui.Click(l, "m_OK");
+            });
+            Ui.Click(dlg, "m_location");
+            Ui.Click(dlg, "m_OK");
+        });
+        Assert.Equal(60.001, a.SitePosition.latitude, 6);
+        Assert.Equal(dFromA, new Size(d.X - a.X, d.Y - a.Y));
+    }
+
     /// <summary>Job 19: Edit > Undo takes back an added site and a move, Redo does them again.</summary>
     [Fact]
     public void UndoRedoFromEditMenu()
@@ -455,5 +502,14 @@ public class DiagramTests : IDisposable
         Assert.Same(b, Site("B"));
         Assert.Equal(Point.Add(bAt, new Size(0, 100)), b.Position);
         Assert.False(Ui.Get<ToolStripMenuItem>(m_app, "m_redoItem").Enabled);
+
+        // A drop past the left edge shifts every site right; one Undo takes the whole move back.
+        Point aAt = a.Position;
+        bAt = b.Position;
+        Drag(Center(b), Point.Subtract(Center(b), new Size(b.X + 50, 0)));
+        Assert.NotEqual(aAt, a.Position);
+        Ui.Click(m_app, "m_undoItem");
+        Assert.Equal(aAt, a.Position);
+        Assert.Equal(bAt, b.Position);
     }
 }

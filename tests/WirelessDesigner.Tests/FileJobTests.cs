@@ -106,6 +106,33 @@ public class FileJobTests
         finally { Ui.Quit(app); }
     }
 
+    /// <summary>Job 6: an IH2N site keeps the antenna distance of each radio through Save As and Open.</summary>
+    [Fact]
+    public void OpenKeepsTheAntennaDistancesOfBothRadios()
+    {
+        string path = Scratch("Dual.wdd");
+        WirelessDesignerApp app = Ui.StartApp();
+        NewNetwork(app, "RLX2-IH2N");
+        PropertiesTests.EditSite(app, Ui.Get<NetworkDocument>(app, "m_doc").GetItems().OfType<NetworkSite>().Single(), d =>
+        {
+            Ui.Get<TextBox>(d, "m_distance2").Text = "25";
+            Ui.Call(d, "OnDistanceChanged2", d, new KeyPressEventArgs('5'));
+            Ui.Click(d, "m_applyDistance2");
+            Ui.Click(d, "m_OK");
+        });
+        using (Ui.AnswerFiles(path))
+            Ui.Click(app, "m_saveAsItem");
+        Ui.Quit(app);
+        app = Ui.StartApp(path);
+        try
+        {
+            NetworkSite site = Ui.Get<NetworkDocument>(app, "m_doc").GetItems().OfType<NetworkSite>().Single();
+            Assert.Equal(10, site.DesiredDistanceLeft2N);
+            Assert.Equal(25, site.DesiredDistanceRight2N);
+        }
+        finally { Ui.Quit(app); }
+    }
+
     /// <summary>
     /// Job 6: File > Open loads the file; parts the catalogue no longer offers (RLX-IH-A has
     /// Utility 0) are listed in the report, by group.

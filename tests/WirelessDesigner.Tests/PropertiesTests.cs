@@ -223,6 +223,9 @@ public class PropertiesTests
             Assert.DoesNotContain("A5818NJ-PM", chain);
             Assert.Contains("CV195-RSP-NF-10", chain);
             Assert.NotEqual(signal, link.SignalLevel);
+            // Only the first port of the MIMO antenna has the longer cable.
+            PassiveComponent antenna = Site(app, "A").Antennas[0];
+            Assert.NotEqual(antenna.GetSignalOutput(0), antenna.GetSignalOutput(1));
         }
         finally { Ui.Quit(app); }
     }
@@ -399,6 +402,21 @@ public class PropertiesTests
                 Assert.Equal(mode == PWDStringTable.SiteMode_Single ? 1 : 2, site.Antennas.Count);
             }
             Assert.Equal(NetworkSite.SiteMode.SINGLE_ANTENNA, site.Mode);
+
+            // A second antenna at the radio is a direct one; the network's default conversion
+            // length stays.
+            double conversion = Doc(app).DefaultConversionLength.Value;
+            EditSite(app, site, d =>
+            {
+                Ui.Get<TextBox>(d, "m_distance").Text = "0";
+                Ui.Call(d, "OnDistanceChanged1", d, new KeyPressEventArgs('0'));
+                Ui.Click(d, "m_applyDistance1");
+                Ui.Get<ComboBox>(d, "m_antennaModes").SelectedItem = PWDStringTable.SiteMode_Diversity;
+                Ui.Click(d, "m_OK");
+            });
+            Assert.Equal(2, site.Antennas.Count);
+            Assert.NotEqual(0, conversion);
+            Assert.Equal(conversion, Doc(app).DefaultConversionLength.Value);
         }
         finally { Ui.Quit(app); }
     }
